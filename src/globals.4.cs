@@ -1723,7 +1723,7 @@ public partial class globals : MonoBehaviour
                     GUI.skin.label.alignment = TextAnchor.UpperRight;
 
  
-                    if (yourWeeklyScoreData.length == 4)
+                    if (yourAllTimeScoreData.length == 4)
                     {
                         GUI.Label(new Rect(512, 660, 102, 40), ((yourAllTimeScoreData)[0]).ToString());
                         GUI.Label(new Rect(702, 660, 202, 40), ((yourAllTimeScoreData)[1]).ToString());

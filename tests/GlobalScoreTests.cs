@@ -60,13 +60,13 @@ public class GlobalScoreTests
     }
 
     [Fact]
-    public void TheWeeklyListLeavesOutScoresOlderThanAWeekWhereAllTimeKeepsThem()
+    public void TheWeeklyListLeavesOutScoresOlderThanAWeekWhereAllTimeKeepsThemAndThePlayersRow()
     {
         ScoreServer server = new ScoreServer();
         int port = FreePort();
         server.Start(port);
         Score old = new Score();
-        old.name = "OLD      ";
+        old.name = "         ";
         old.time = 50;
         old.when = DateTime.UtcNow.AddDays(-8);
         server.scores.Add(old);
@@ -76,8 +76,9 @@ public class GlobalScoreTests
         server.Stop();
         Assert.Equal(1, game.WeeklyScoreData.length);
         Assert.Equal(1, game.yourWeeklyScoreData.length);
-        Assert.Equal(new object[] { "1", "OLD      ", "50.00", "" }, new[] { game.AllTimeScoreData[0], game.AllTimeScoreData[1], game.AllTimeScoreData[2], game.AllTimeScoreData[3] });
-        Assert.Equal(1, game.yourAllTimeScoreData.length);
+        Assert.Equal(new object[] { "1", "         ", "50.00", "" }, new[] { game.AllTimeScoreData[0], game.AllTimeScoreData[1], game.AllTimeScoreData[2], game.AllTimeScoreData[3] });
+        Assert.Equal(4, game.yourAllTimeScoreData.length);
+        Assert.Equal(2, Engine.screen.FindAll(d => d.text == "50.00").Count);
     }
 
     [Fact]
