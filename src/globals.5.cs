@@ -14,7 +14,7 @@ public partial class globals : MonoBehaviour
     public int menuBtnIndex, submitScoreBtnIndex, langBtnIndex;
 
     //screens and boxes
-    public string screen = "menu";
+    public string screen;
     public bool showMessageBox, messageBoxYesButton, messageBoxNoButton;
     public string messageBoxMessage = "", messageBoxType = "";
     public Color curCol = new Color(1, 0, 0), redCol = new Color(1, 0, 0), yellowCol = new Color(1, 1, 0), cyanCol = new Color(0, 1, 1), orangeCol = new Color(1, 0.5f, 0), greenCol = new Color(0, 1, 0), purpleCol = new Color(0.6f, 0, 1);

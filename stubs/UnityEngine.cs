@@ -148,14 +148,13 @@ namespace UnityEngine
     {
     }
 
+    // There is no sound device here: playing is a no-op.
     public class AudioSource : Component
     {
         public AudioClip clip;
-        public bool isPlaying;
 
         public void Play()
         {
-            isPlaying = clip != null;
         }
 
         public void PlayOneShot(AudioClip shot)
@@ -209,7 +208,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime = 0.02f;
-        public static float time;
     }
 
     public static class Random
@@ -462,7 +460,6 @@ namespace UnityEngine
             Input.mouseReleased = false;
             Application.quit = false;
             AudioListener.volume = 1;
-            Time.time = 0;
         }
 
         public static void Run(float seconds)
@@ -503,7 +500,6 @@ namespace UnityEngine
             objects.RemoveAll(o => o.destroyed);
             coroutines.RemoveAll(c => c.owner.gameObject.destroyed);
             Input.EndFrame();
-            Time.time += Time.deltaTime;
         }
 
         internal static void Step(Coroutine running)

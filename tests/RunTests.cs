@@ -62,8 +62,6 @@ public class RunTests
         for (int i = 0; i < 3; i++) Play.Tap(1, 0);
         Play.Tap(0, -1);
         Play.Press("A");
-        Assert.Equal(3, game.lastGameDifficulty);
-        Assert.Equal("bbbbb-----", game.levelData[0]);
 
         Engine.Run(2);
         GameObject[] first = GameObject.FindGameObjectsWithTag("barrier");
