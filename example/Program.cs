@@ -17,6 +17,8 @@ public static class Program
         {
             string[] words = line.Trim().ToLowerInvariant().Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) continue;
+            int bad = Array.FindIndex(words, 1, w => w != "a" && !float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out float _));
+            if (bad > 0) { Console.WriteLine("not a number: " + words[bad]); continue; }
             switch (words[0])
             {
                 case "up": Tap(0, 1); break;

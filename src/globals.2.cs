@@ -309,10 +309,10 @@ public partial class globals : UnityEngine.MonoBehaviour
                         UnityEngine.Object.Instantiate(smallCube, new UnityEngine.Vector3(((float)x) - 4.5f, 4.5f - i, 33), UnityEngine.Quaternion.identity);
                         break;
                     case "a":
-                        generateMoveCube(new UnityEngine.Vector3(x - 4, 5 - i, 32), "right", 2);
+                        generateMoveCube(new UnityEngine.Vector3(x - 4, 5 - i, 32), "left", 2);
                         break;
                     case "s":
-                        generateMoveCube(new UnityEngine.Vector3(4 - x, 5 - i, 32), "down", 2);
+                        generateMoveCube(new UnityEngine.Vector3(x - 4, 5 - i, 32), "down", 2);
                         break;
                     case "d":
                         generateMoveCube(new UnityEngine.Vector3(x - 4, 5 - i, 32), "right", 2);

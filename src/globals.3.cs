@@ -473,6 +473,7 @@ public partial class globals : MonoBehaviour {
 					generateMoveCube(new Vector3(0, 4, 29), "up", 3);
 					generateMoveCube(new Vector3(0, 1, 29), "up", 3);
 					break;
+				case 0:
 				case 6:
 					Instantiate(btmLeftCube);
 					Instantiate(btmRightCube);

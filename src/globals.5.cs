@@ -246,7 +246,7 @@ public partial class globals : MonoBehaviour
 
     public virtual IEnumerator sendGlobalHighScore()
     {
-        WWW send = new WWW(scoreServer + "/submit?difficulty=" + gameDifficulty + "&name=" + WWW.EscapeURL(enteredName()) + "&time=" + gameTime.ToString("F2"));
+        WWW send = new WWW(scoreServer + "/submit?difficulty=" + gameDifficulty + "&name=" + WWW.EscapeURL(enteredName()) + "&time=" + gameTime.ToString("F2", System.Globalization.CultureInfo.InvariantCulture));
         yield return send;
         messageBoxYesButton = true;
     }
@@ -268,6 +268,11 @@ public partial class globals : MonoBehaviour
         AllTimeScoreData = new Array(allTime.text.Split('|'));
         yourWeeklyScoreData = new Array(yourWeekly.text.Split('|'));
         yourAllTimeScoreData = new Array(yourAllTime.text.Split('|'));
+        if (weekly.error != null || allTime.error != null || yourWeekly.error != null || yourAllTime.error != null)
+        {
+            messageBoxMessage = "\n\n\n" + txtNoConnectionFound + "\n";
+            yield break;
+        }
         showMessageBox = false;
         messageBoxNoButton = false;
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using UnityEngine;
@@ -40,9 +41,14 @@ public class GlobalScoreTests
         Play.Tap(0, 1);
         Play.Press("A");
         Play.Tap(0, -1);
+        CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        CultureInfo.CurrentCulture = comma;
         Play.Press("A");
         Assert.Contains("Sending online...", game.messageBoxMessage);
         Engine.Run(0.1f);
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        Assert.Equal(time, server.scores[0].time.ToString("F2"));
         Assert.True(game.messageBoxYesButton);
         Play.Press("A");
         Assert.Single(server.scores);

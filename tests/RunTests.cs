@@ -71,5 +71,11 @@ public class RunTests
         game.barrierIndex = 3;
         game.generateBarrier();
         Assert.Equal(0, game.barrierIndex);
+
+        game.levelData = new UnityScript.Lang.Array("a---------", "----------", "----------", "----------", "----------", "---------s");
+        game.barrierIndex = 0;
+        game.displayBarrier();
+        Assert.Equal(new Vector3(5, 0, 32), game.tCube.transform.position);
+        Assert.Equal(4, ((movingCubeScript)GameObject.FindGameObjectsWithTag("barrier")[^2].GetComponent("movingCubeScript")).myRot);
     }
 }
