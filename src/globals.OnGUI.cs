@@ -6,7 +6,6 @@ public partial class globals : MonoBehaviour
 {
     public virtual void OnGUI()
     {
-        bool cv = true;
         GUI.depth = 1;
         GUI.skin.label.normal.textColor = new Color((((float) 1)), (((float) 1)), (((float) 1)));
         GUI.skin.button.normal.textColor = new Color((((float) 0.9)), (((float) 0.9)), (((float) 0.9)));
@@ -38,7 +37,7 @@ public partial class globals : MonoBehaviour
                 {
 
                     //up and down
-                    if (tapUp == cv)
+                    if (tapUp == true)
                     {
                         if (((int)submitScoreBtnIndex) < 9)
                         {
@@ -50,7 +49,7 @@ public partial class globals : MonoBehaviour
                         }
                         tapUp = false;
                     }
-                    if (tapDown == cv)
+                    if (tapDown == true)
                     {
                         if (((int)submitScoreBtnIndex) < 6)
                         {
@@ -71,12 +70,12 @@ public partial class globals : MonoBehaviour
                     }
 
                     //left and right 
-                    if (tapLeft == cv)
+                    if (tapLeft == true)
                     {
                         submitScoreBtnIndex--;
                         tapLeft = false;
                     }
-                    if (tapRight == cv)
+                    if (tapRight == true)
                     {
                         submitScoreBtnIndex++;
                         tapRight = false;        
@@ -126,11 +125,11 @@ public partial class globals : MonoBehaviour
                     }
 
 
-                    if ((GUI.RepeatButton(new Rect((((float)360)), (((float)234)), (((float)100)), (((float)100))), "-") || ((btnADown == cv) && (((int)submitScoreBtnIndex) == 3))))
+                    if ((GUI.RepeatButton(new Rect((((float)360)), (((float)234)), (((float)100)), (((float)100))), "-") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 3))))
                     {
 
      
-                        if (btnADown == cv)
+                        if (btnADown == true)
                         {   //so when we hit display repeat normal            
                             charTime[0] += timePerClick;
                         }
@@ -145,11 +144,11 @@ public partial class globals : MonoBehaviour
                             charTime[0] -= timePerClick;
                         }
                     }
-                    if ((GUI.RepeatButton(new Rect((((float)470)), (((float)234)), (((float)100)), (((float)100))), "-") || ((btnADown == cv) && (((int)submitScoreBtnIndex) == 4))))
+                    if ((GUI.RepeatButton(new Rect((((float)470)), (((float)234)), (((float)100)), (((float)100))), "-") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 4))))
                     {
 
 
-                        if (btnADown == cv)
+                        if (btnADown == true)
                         {   //so when we hit display repeat normal            
                             charTime[1] += timePerClick;
                         }
@@ -165,11 +164,11 @@ public partial class globals : MonoBehaviour
                             charTime[1] -= timePerClick;
                         }
                     }
-                    if ((GUI.RepeatButton(new Rect((((float)580)), (((float)234)), (((float)100)), (((float)100))), "-") || ((btnADown == cv) && (((int)submitScoreBtnIndex) == 5))))
+                    if ((GUI.RepeatButton(new Rect((((float)580)), (((float)234)), (((float)100)), (((float)100))), "-") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 5))))
                     {
 
 
-                        if (btnADown == cv)
+                        if (btnADown == true)
                         {   //so when we hit display repeat normal            
                             charTime[2] += timePerClick;
                         }
@@ -185,12 +184,12 @@ public partial class globals : MonoBehaviour
                             charTime[2] -= timePerClick;
                         }
                     }
-                    if ((GUI.RepeatButton(new Rect((((float)360)), (((float)434)), (((float)100)), (((float)100))), "+") || ((btnADown == cv) && (((int)submitScoreBtnIndex) == 6))))
+                    if ((GUI.RepeatButton(new Rect((((float)360)), (((float)434)), (((float)100)), (((float)100))), "+") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 6))))
                     {
 
 
 
-                        if (btnADown == cv)
+                        if (btnADown == true)
                         {   //so when we hit display repeat normal            
                             charTime[0] += timePerClick;
                         }
@@ -206,11 +205,11 @@ public partial class globals : MonoBehaviour
                             charTime[0] -= timePerClick;
                         }
                     }
-                    if ((GUI.RepeatButton(new Rect((((float)470)), (((float)434)), (((float)100)), (((float)100))), "+") || ((btnADown == cv) && (((int)submitScoreBtnIndex) == 7))))
+                    if ((GUI.RepeatButton(new Rect((((float)470)), (((float)434)), (((float)100)), (((float)100))), "+") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 7))))
                     {
 
 
-                        if (btnADown == cv)
+                        if (btnADown == true)
                         {   //so when we hit display repeat normal            
                             charTime[1] += timePerClick;
                         }
@@ -226,11 +225,11 @@ public partial class globals : MonoBehaviour
                             charTime[1] -= timePerClick;
                         }
                     }
-                    if ((GUI.RepeatButton(new Rect((((float)580)), (((float)434)), (((float)100)), (((float)100))), "+") || ((btnADown == cv) && (((int)submitScoreBtnIndex) == 8))))
+                    if ((GUI.RepeatButton(new Rect((((float)580)), (((float)434)), (((float)100)), (((float)100))), "+") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 8))))
                     {
 
 
-                        if (btnADown == cv)
+                        if (btnADown == true)
                         {   //so when we hit display repeat normal            
                             charTime[2] += timePerClick;
                         }
@@ -288,7 +287,7 @@ public partial class globals : MonoBehaviour
                     GUI.Label(new Rect((((float)580)), (((float)334)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[2])].ToString());
 
                     GUI.skin.button.alignment = TextAnchor.MiddleCenter;
-                    if ((GUI.Button(new Rect((((float)212)), (((float)644)), (((float)600)), (((float)100))), txtRetry) || ((btnADown == cv) && (((int)submitScoreBtnIndex) == 10))))
+                    if ((GUI.Button(new Rect((((float)212)), (((float)644)), (((float)600)), (((float)100))), txtRetry) || ((btnADown == true) && (((int)submitScoreBtnIndex) == 10))))
                     {
                         btnADown = false;
                         clickScript.playNoise = 1;
@@ -299,7 +298,7 @@ public partial class globals : MonoBehaviour
                     GUI.skin.button.alignment = TextAnchor.MiddleCenter;
                     if (scoreSent == 0 && 
                         (GUI.Button(new Rect((((float)212)), (((float)544)), (((float)600)), (((float)100))), txtSubmitTime))
-                        || ((btnADown == cv) && ((((int)submitScoreBtnIndex) == 9) && (scoreSent == 0))))
+                        || ((btnADown == true) && ((((int)submitScoreBtnIndex) == 9) && (scoreSent == 0))))
                     {
                         btnADown = false;
                         scoreSent = 1;
@@ -328,7 +327,7 @@ public partial class globals : MonoBehaviour
                     }
 
                     //back
-                    if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == cv)))
+                    if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
                     {
                         clickScript.playNoise = 1;
 
@@ -473,7 +472,7 @@ public partial class globals : MonoBehaviour
 
                     if (version == "paid")
                     {
-                        if ((GUI.Button(new Rect((((float)112)), (((float)200)), (((float)75)), (((float)75))), "<") || ((menuBtnIndex == 0) && (tapLeft == cv))))
+                        if ((GUI.Button(new Rect((((float)112)), (((float)200)), (((float)75)), (((float)75))), "<") || ((menuBtnIndex == 0) && (tapLeft == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -487,7 +486,7 @@ public partial class globals : MonoBehaviour
                             }
                         }
 
-                        if ((GUI.Button(new Rect((((float)837)), (((float)200)), (((float)75)), (((float)75))), ">") || ((menuBtnIndex == 0) && (tapRight == cv))))
+                        if ((GUI.Button(new Rect((((float)837)), (((float)200)), (((float)75)), (((float)75))), ">") || ((menuBtnIndex == 0) && (tapRight == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -509,7 +508,7 @@ public partial class globals : MonoBehaviour
                                 {
                                     Debug.Log("ON DIFFICULTY 6");
 
-                                    if (isConnected() == cv)
+                                    if (isConnected() == true)
                                     {
                                         Debug.Log("WE ARE CONNECTED");
 
@@ -541,7 +540,7 @@ public partial class globals : MonoBehaviour
                         }
                     }
 
-                    if ((GUI.Button(new Rect((((float)162)), (((float)300)), (((float)700)), (((float)75))), txtStart) || ((menuBtnIndex == 1) && (btnADown == cv))))
+                    if ((GUI.Button(new Rect((((float)162)), (((float)300)), (((float)700)), (((float)75))), txtStart) || ((menuBtnIndex == 1) && (btnADown == true))))
                     {
 
                         if (showMessageBox == false)
@@ -551,7 +550,7 @@ public partial class globals : MonoBehaviour
                             {
                                 Debug.Log("ON DIFFICULTY 6");
 
-                                if (isConnected() == cv)
+                                if (isConnected() == true)
                                 {
                                     Debug.Log("WE ARE CONNECTED");
                                     startGame();
@@ -576,7 +575,7 @@ public partial class globals : MonoBehaviour
 
                     }
 
-                    if ((GUI.Button(new Rect((((float)162)), (((float)430)), (((float)700)), (((float)75))), txtHighScores) || ((menuBtnIndex == 2) && (btnADown == cv))))
+                    if ((GUI.Button(new Rect((((float)162)), (((float)430)), (((float)700)), (((float)75))), txtHighScores) || ((menuBtnIndex == 2) && (btnADown == true))))
                     {
                         if (showMessageBox == false)
                         {
@@ -587,7 +586,7 @@ public partial class globals : MonoBehaviour
                         }
                     }
 
-                    if ((GUI.Button(new Rect((((float)162)), (((float)530)), (((float)700)), (((float)75))), txtCredits) || ((menuBtnIndex == 3) && (btnADown == cv))))
+                    if ((GUI.Button(new Rect((((float)162)), (((float)530)), (((float)700)), (((float)75))), txtCredits) || ((menuBtnIndex == 3) && (btnADown == true))))
                     {
                         if (showMessageBox == false)
                         {
@@ -600,7 +599,7 @@ public partial class globals : MonoBehaviour
 
                 }
 
-                if ((GUI.Button(new Rect((((float)162)), (((float)630)), (((float)700)), (((float)75))), txtSettings) || ((menuBtnIndex == 4) && (btnADown == cv))))
+                if ((GUI.Button(new Rect((((float)162)), (((float)630)), (((float)700)), (((float)75))), txtSettings) || ((menuBtnIndex == 4) && (btnADown == true))))
                 {
                     if (showMessageBox == false)
                     {
@@ -613,7 +612,7 @@ public partial class globals : MonoBehaviour
                 switch (language)
                 {
                     case "english":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), englishFlag) || ((menuBtnIndex == 5) && (btnADown == cv))))
+                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), englishFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -628,7 +627,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "french":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), frenchFlag) || ((menuBtnIndex == 5) && (btnADown == cv))))
+                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), frenchFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -643,7 +642,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "german":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), germanFlag) || ((menuBtnIndex == 5) && (btnADown == cv))))
+                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), germanFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -658,7 +657,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "spanish":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), spanishFlag) || ((menuBtnIndex == 5) && (btnADown == cv))))
+                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), spanishFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -673,7 +672,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "italian":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), italianFlag) || ((menuBtnIndex == 5) && (btnADown == cv))))
+                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), italianFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -688,7 +687,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "swedish":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), swedishFlag) || ((menuBtnIndex == 5) && (btnADown == cv))))
+                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), swedishFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -703,7 +702,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "chinese":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), chineseFlag) || ((menuBtnIndex == 5) && (btnADown == cv))))
+                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), chineseFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -718,7 +717,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "japanese":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), japaneseFlag) || ((menuBtnIndex == 5) && (btnADown == cv))))
+                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), japaneseFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -735,7 +734,7 @@ public partial class globals : MonoBehaviour
                 }
 
                 //exit
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "X") || ((menuBtnIndex == 6) && (btnADown == cv))))
+                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "X") || ((menuBtnIndex == 6) && (btnADown == true))))
                 {
                     if (showMessageBox == false)
                     {
@@ -819,7 +818,7 @@ public partial class globals : MonoBehaviour
                 AudioListener.volume = GUI.HorizontalSlider(new Rect((((float)350)), (((float)225)), (((float)607)), (((float)50))), AudioListener.volume, ((float)0), 1.0f);
 
 
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == cv)))
+                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
                 {
                     PlayerPrefs.SetFloat("volume", AudioListener.volume);
                     PlayerPrefs.Save();
@@ -942,7 +941,7 @@ public partial class globals : MonoBehaviour
                     Application.OpenURL("http://gamesite.example");
                 }
                 GUI.skin.font = timeFont;
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == cv)))
+                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
                 {
                     clickScript.playNoise = 1;
                     screen = "menu";
@@ -996,7 +995,7 @@ public partial class globals : MonoBehaviour
 
                 GUI.skin.font = timeFont;
                 //back
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == cv)))
+                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
                 {
                     clickScript.playNoise = 1;
                     screen = "menu";
@@ -1063,7 +1062,7 @@ public partial class globals : MonoBehaviour
                     }
 
 
-                    if ((GUI.Button(new Rect((((float)212)), (((float)300)), (((float)600)), (((float)75))), txtAchievements) || ((menuBtnIndex == 0) && (btnADown == cv))))
+                    if ((GUI.Button(new Rect((((float)212)), (((float)300)), (((float)600)), (((float)75))), txtAchievements) || ((menuBtnIndex == 0) && (btnADown == true))))
                     {
 
                         clickScript.playNoise = 1;
@@ -1072,7 +1071,7 @@ public partial class globals : MonoBehaviour
                         btnADown = false;
                     }
 
-                    if ((GUI.Button(new Rect((((float)212)), (((float)400)), (((float)600)), (((float)75))), txtLocalScores) || ((menuBtnIndex == 1) && (btnADown == cv))))
+                    if ((GUI.Button(new Rect((((float)212)), (((float)400)), (((float)600)), (((float)75))), txtLocalScores) || ((menuBtnIndex == 1) && (btnADown == true))))
                     {
                         clickScript.playNoise = 1;
                         if (gameDifficulty == 6)
@@ -1085,9 +1084,9 @@ public partial class globals : MonoBehaviour
                         btnADown = false;
                     }
 
-                    if ((GUI.Button(new Rect((((float)212)), (((float)500)), (((float)600)), (((float)75))), txtGlobalScores) || ((menuBtnIndex == 2) && (btnADown == cv))))
+                    if ((GUI.Button(new Rect((((float)212)), (((float)500)), (((float)600)), (((float)75))), txtGlobalScores) || ((menuBtnIndex == 2) && (btnADown == true))))
                     {
-                        if (isConnected() == cv)
+                        if (isConnected() == true)
                         {
 
                             clickScript.playNoise = 1;
@@ -1121,7 +1120,7 @@ public partial class globals : MonoBehaviour
 
 
 
-                    if ((GUI.Button(new Rect((((float)212)), (((float)650)), (((float)600)), (((float)75))), txtResetScores) || ((menuBtnIndex == 3) && (btnADown == cv))))
+                    if ((GUI.Button(new Rect((((float)212)), (((float)650)), (((float)600)), (((float)75))), txtResetScores) || ((menuBtnIndex == 3) && (btnADown == true))))
                     {
                         clickScript.playNoise = 1;
                         showMessageBox = true;
@@ -1132,7 +1131,7 @@ public partial class globals : MonoBehaviour
                     }
 
                     GUI.skin.font = timeFont;
-                    if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "")|| (btnBDown == cv) ))
+                    if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "")|| (btnBDown == true) ))
                     {
                         if (showMessageBox == false)
                         {
@@ -1395,7 +1394,7 @@ public partial class globals : MonoBehaviour
                 GUI.skin.font = timeFont;
                 GUI.skin.label.alignment = TextAnchor.UpperCenter;
 
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == cv)))
+                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
                 {
                     clickScript.playNoise = 1;
                     screen = "highScores";
@@ -1480,7 +1479,7 @@ public partial class globals : MonoBehaviour
                 //normal game
                 if (version == "paid")
                 {
-                    if ((GUI.Button(new Rect((((float)112)), (((float)200)), (((float)75)), (((float)75))), "<") || (tapLeft == cv)))
+                    if ((GUI.Button(new Rect((((float)112)), (((float)200)), (((float)75)), (((float)75))), "<") || (tapLeft == true)))
                     {
                         gameDifficulty--;
                         if (((int)gameDifficulty) < 0)
@@ -1490,7 +1489,7 @@ public partial class globals : MonoBehaviour
                         clickScript.playNoise = 1;
                         tapLeft = false;
                     }
-                    if ((GUI.Button(new Rect((((float)837)), (((float)200)), (((float)75)), (((float)75))), ">") || (tapRight == cv)))
+                    if ((GUI.Button(new Rect((((float)837)), (((float)200)), (((float)75)), (((float)75))), ">") || (tapRight == true)))
                     {
                         gameDifficulty++;
                         if (((int)gameDifficulty) > 5)
@@ -1565,7 +1564,7 @@ public partial class globals : MonoBehaviour
 
                 GUI.skin.font = timeFont;
 
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == cv)))
+                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
                 {
                     clickScript.playNoise = 1;
                     screen = "highScores";
@@ -1757,7 +1756,7 @@ public partial class globals : MonoBehaviour
                 //difficulty
                 if (version == "paid")
                 {
-                    if ((GUI.Button(new Rect((((float)112)), (((float)100)), (((float)75)), (((float)75))), "<")||(tapLeft == cv)))
+                    if ((GUI.Button(new Rect((((float)112)), (((float)100)), (((float)75)), (((float)75))), "<")||(tapLeft == true)))
                     {
                         tapLeft = false;
       
@@ -1779,7 +1778,7 @@ public partial class globals : MonoBehaviour
                   
                         clickScript.playNoise = 1;
                     }
-                    if ((GUI.Button(new Rect((((float)837)), (((float)100)), (((float)75)), (((float)75))), ">") || (tapRight == cv)))
+                    if ((GUI.Button(new Rect((((float)837)), (((float)100)), (((float)75)), (((float)75))), ">") || (tapRight == true)))
                     {
                         tapRight = false;
                         gameDifficulty++;
@@ -1809,7 +1808,7 @@ public partial class globals : MonoBehaviour
 
                 GUI.skin.font = timeFont;
                 //back
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == cv)))
+                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
                 {
                     clickScript.playNoise = 1;
                     screen = "highScores";
@@ -1925,7 +1924,7 @@ public partial class globals : MonoBehaviour
         //overlays drawn on top of main game and over all menus
 
         //show message box
-        if (showMessageBox == cv)
+        if (showMessageBox == true)
         {
             GUI.color = curCol;
             GUI.DrawTexture(new Rect((((float)0)), (((float)0)), (((float)1024)), (((float)768))), transBlack);
@@ -1952,7 +1951,7 @@ public partial class globals : MonoBehaviour
 
                         messageBoxMessage = "\n\n" + txtNoConnectionFound + "\n";
 
-                        if (GUI.Button(new Rect((((float)362)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == cv))
+                        if (GUI.Button(new Rect((((float)362)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == true))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -1966,23 +1965,23 @@ public partial class globals : MonoBehaviour
                     case "languages":
                         messageBoxMessage = "";
 
-                        if (tapUp == cv)
+                        if (tapUp == true)
                         {
                             langBtnIndex -= 4;
                             tapUp = false;
                         }
-                        if (tapDown == cv)
+                        if (tapDown == true)
                         {
                             langBtnIndex += 4;
                             tapDown = false;
                         }
 
-                        if (tapLeft == cv)
+                        if (tapLeft == true)
                         {
                             langBtnIndex--;
                             tapLeft = false;
                         }
-                        if (tapRight == cv)
+                        if (tapRight == true)
                         {
                             langBtnIndex++;
                             tapRight = false;
@@ -2025,7 +2024,7 @@ public partial class globals : MonoBehaviour
                                 break;
                         }
 
-                        if ((GUI.Button(new Rect((((float)190)), (((float)267)), (((float)127)), (((float)95))), englishFlag) || (((btnADown == cv) && (((int)langBtnIndex) == 0)))))
+                        if ((GUI.Button(new Rect((((float)190)), (((float)267)), (((float)127)), (((float)95))), englishFlag) || (((btnADown == true) && (((int)langBtnIndex) == 0)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2033,7 +2032,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("english");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)350)), (((float)267)), (((float)127)), (((float)95))), frenchFlag) || (((btnADown == cv) && (((int)langBtnIndex) == 1)))))
+                        if ((GUI.Button(new Rect((((float)350)), (((float)267)), (((float)127)), (((float)95))), frenchFlag) || (((btnADown == true) && (((int)langBtnIndex) == 1)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2041,7 +2040,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("french");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)509)), (((float)267)), (((float)127)), (((float)95))), germanFlag) || (((btnADown == cv) && (((int)langBtnIndex) == 2)))))
+                        if ((GUI.Button(new Rect((((float)509)), (((float)267)), (((float)127)), (((float)95))), germanFlag) || (((btnADown == true) && (((int)langBtnIndex) == 2)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2049,7 +2048,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("german");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)669)), (((float)267)), (((float)127)), (((float)95))), spanishFlag) || (((btnADown == cv) && (((int)langBtnIndex) == 3)))))
+                        if ((GUI.Button(new Rect((((float)669)), (((float)267)), (((float)127)), (((float)95))), spanishFlag) || (((btnADown == true) && (((int)langBtnIndex) == 3)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2057,7 +2056,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("spanish");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)190)), (((float)406)), (((float)127)), (((float)95))), italianFlag) || (((btnADown == cv) && (((int)langBtnIndex) == 4)))))
+                        if ((GUI.Button(new Rect((((float)190)), (((float)406)), (((float)127)), (((float)95))), italianFlag) || (((btnADown == true) && (((int)langBtnIndex) == 4)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2066,7 +2065,7 @@ public partial class globals : MonoBehaviour
                             btnADown = false;
                         }
 
-                        if ((GUI.Button(new Rect((((float)350)), (((float)406)), (((float)127)), (((float)95))), swedishFlag) || (((btnADown == cv) && (((int)langBtnIndex) == 5)))))
+                        if ((GUI.Button(new Rect((((float)350)), (((float)406)), (((float)127)), (((float)95))), swedishFlag) || (((btnADown == true) && (((int)langBtnIndex) == 5)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2074,7 +2073,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("swedish");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)509)), (((float)406)), (((float)127)), (((float)95))), chineseFlag) || (((btnADown == cv) && (((int)langBtnIndex) == 6)))))
+                        if ((GUI.Button(new Rect((((float)509)), (((float)406)), (((float)127)), (((float)95))), chineseFlag) || (((btnADown == true) && (((int)langBtnIndex) == 6)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2082,7 +2081,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("chinese");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)669)), (((float)406)), (((float)127)), (((float)95))), japaneseFlag) || (((btnADown == cv) && (((int)langBtnIndex) == 7)))))
+                        if ((GUI.Button(new Rect((((float)669)), (((float)406)), (((float)127)), (((float)95))), japaneseFlag) || (((btnADown == true) && (((int)langBtnIndex) == 7)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2091,7 +2090,7 @@ public partial class globals : MonoBehaviour
                             btnADown = false;
                         }
 
-                        if ((btnBDown == cv))
+                        if ((btnBDown == true))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2103,7 +2102,7 @@ public partial class globals : MonoBehaviour
                         messageBoxMessage = "\n" + txtAreYouSure;
 
                         GUI.skin.font = euroMediumFont;
-                        if ((GUI.Button(new Rect((((float)362)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == cv)))
+                        if ((GUI.Button(new Rect((((float)362)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == true)))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2113,7 +2112,7 @@ public partial class globals : MonoBehaviour
                         }
                         //exit
 
-                        if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == cv)))
+                        if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2135,12 +2134,12 @@ public partial class globals : MonoBehaviour
             }
             else
             {
-                if (messageBoxYesButton == cv)
+                if (messageBoxYesButton == true)
                 {
 
 
                     
-                    if (messageBoxNoButton == cv)
+                    if (messageBoxNoButton == true)
                     { //yes and no
                        switch (language)
                        {
@@ -2149,7 +2148,7 @@ public partial class globals : MonoBehaviour
                                 
                                  
                                 GUI.skin.font = euroMediumFont;
-                                if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == cv)))
+                                if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
                                 {
                                     if (messageBoxMessage == "\n" + txtResetScores + "\n\n" + txtAreYouSure)
                                     {
@@ -2168,7 +2167,7 @@ public partial class globals : MonoBehaviour
                             
                                 
                                 GUI.skin.font = euroMediumFont;
-                                if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == cv)))
+                                if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
                                 {
                                     if (messageBoxMessage == "\n" + txtResetScores + "\n\n" + txtAreYouSure)
                                     {
@@ -2184,7 +2183,7 @@ public partial class globals : MonoBehaviour
                                 GUI.skin.font = japaneseMediumFont;
                                 break;
                             default:
-                                if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == cv)))
+                                if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
                                 {
                                     if (messageBoxMessage == "\n" + txtResetScores + "\n\n" + txtAreYouSure)
                                     {
@@ -2214,7 +2213,7 @@ public partial class globals : MonoBehaviour
                             case "chinese":
                             
                                 GUI.skin.font = euroMediumFont;
-                                if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == cv)))
+                                if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
                                 {
                                     clickScript.playNoise = 1;
                                     showMessageBox = false;
@@ -2229,7 +2228,7 @@ public partial class globals : MonoBehaviour
                             
                             
                                 GUI.skin.font = euroMediumFont;
-                                if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == cv)))
+                                if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
                                 {
                                     clickScript.playNoise = 1;
                                     showMessageBox = false;
@@ -2242,7 +2241,7 @@ public partial class globals : MonoBehaviour
                                 break;
                             default:
                             
-                                if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == cv)))
+                                if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
                                 {
                                     clickScript.playNoise = 1;
                                     showMessageBox = false;
@@ -2258,14 +2257,14 @@ public partial class globals : MonoBehaviour
                 }
 
 
-                if (messageBoxNoButton == cv)
+                if (messageBoxNoButton == true)
                 {
 
-                    if (messageBoxYesButton == cv)
+                    if (messageBoxYesButton == true)
                     {
 
 
-                        if ((GUI.Button(new Rect((((float)362)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == cv)))
+                        if ((GUI.Button(new Rect((((float)362)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == true)))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2276,7 +2275,7 @@ public partial class globals : MonoBehaviour
                     }
                     else
                     {
-                        if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == cv)))
+                        if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == true)))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
