@@ -7,15 +7,15 @@ public partial class globals : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.depth = 1;
-        GUI.skin.label.normal.textColor = new Color((((float) 1)), (((float) 1)), (((float) 1)));
-        GUI.skin.button.normal.textColor = new Color((((float) 0.9)), (((float) 0.9)), (((float) 0.9)));
-        GUI.skin.button.normal.background = ((Texture2D)(object)buttonTexture);
-        GUI.skin.button.hover.background = ((Texture2D)(object)buttonTexture);
-        GUI.skin.button.active.background = ((Texture2D)(object)buttonTexture);
-        GUI.skin.button.focused.background = ((Texture2D)(object)buttonTexture);
-        float scaleX = Screen.width / (((float)1024));
-        float scaleY = Screen.height / (((float)838));
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(scaleX, scaleY, (((float)1))));
+        GUI.skin.label.normal.textColor = new Color(1, 1, 1);
+        GUI.skin.button.normal.textColor = new Color(0.9f, 0.9f, 0.9f);
+        GUI.skin.button.normal.background = buttonTexture;
+        GUI.skin.button.hover.background = buttonTexture;
+        GUI.skin.button.active.background = buttonTexture;
+        GUI.skin.button.focused.background = buttonTexture;
+        float scaleX = Screen.width / 1024f;
+        float scaleY = Screen.height / 838f;
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(scaleX, scaleY, 1));
 
         switch (screen)
         {
@@ -24,13 +24,13 @@ public partial class globals : MonoBehaviour
 
                 GUI.contentColor = Color.black;
                 GUI.skin.label.alignment = TextAnchor.UpperCenter;
-                GUI.Label(new Rect((((float)28)), (((float)32)), (((float)984)), (((float)200))), ((((txtYouSurvived+"\n")+gameTime.ToString("F2"))+" ")+txtSeconds));
-                GUI.Label(new Rect((((float)12)), (((float)32)), (((float)984)), (((float)200))), ((((txtYouSurvived+"\n")+gameTime.ToString("F2"))+" ")+txtSeconds));
-                GUI.Label(new Rect((((float)28)), (((float)16)), (((float)984)), (((float)200))), ((((txtYouSurvived+"\n")+gameTime.ToString("F2"))+" ")+txtSeconds));
-                GUI.Label(new Rect((((float)12)), (((float)16)), (((float)984)), (((float)200))), ((((txtYouSurvived+"\n")+gameTime.ToString("F2"))+" ")+txtSeconds));
+                GUI.Label(new Rect(28, 32, 984, 200), ((((txtYouSurvived+"\n")+gameTime.ToString("F2"))+" ")+txtSeconds));
+                GUI.Label(new Rect(12, 32, 984, 200), ((((txtYouSurvived+"\n")+gameTime.ToString("F2"))+" ")+txtSeconds));
+                GUI.Label(new Rect(28, 16, 984, 200), ((((txtYouSurvived+"\n")+gameTime.ToString("F2"))+" ")+txtSeconds));
+                GUI.Label(new Rect(12, 16, 984, 200), ((((txtYouSurvived+"\n")+gameTime.ToString("F2"))+" ")+txtSeconds));
 
                 GUI.contentColor = Color.white;
-                GUI.Label(new Rect((((float)20)), (((float)24)), (((float)984)), (((float)200))), ((((txtYouSurvived+"\n")+gameTime.ToString("F2"))+" ")+txtSeconds));
+                GUI.Label(new Rect(20, 24, 984, 200), ((((txtYouSurvived+"\n")+gameTime.ToString("F2"))+" ")+txtSeconds));
 
 
                 if (showMessageBox == false)
@@ -39,7 +39,7 @@ public partial class globals : MonoBehaviour
                     //up and down
                     if (tapUp == true)
                     {
-                        if (((int)submitScoreBtnIndex) < 9)
+                        if (submitScoreBtnIndex < 9)
                         {
                             submitScoreBtnIndex -= 3;
                         }
@@ -51,13 +51,13 @@ public partial class globals : MonoBehaviour
                     }
                     if (tapDown == true)
                     {
-                        if (((int)submitScoreBtnIndex) < 6)
+                        if (submitScoreBtnIndex < 6)
                         {
                             submitScoreBtnIndex += 3;
                         }
                         else
                         {
-                            if ((((((int)submitScoreBtnIndex) == 6) || (((int)submitScoreBtnIndex) == 7)) || (((int)submitScoreBtnIndex) == 8)))
+                            if (submitScoreBtnIndex == 6 || submitScoreBtnIndex == 7 || submitScoreBtnIndex == 8)
                             {
                                 submitScoreBtnIndex = 9;
                             }
@@ -80,11 +80,11 @@ public partial class globals : MonoBehaviour
                         submitScoreBtnIndex++;
                         tapRight = false;        
                     }         
-                    if (((int)submitScoreBtnIndex) < 3)
+                    if (submitScoreBtnIndex < 3)
                     {
                         submitScoreBtnIndex = 3;
                     }
-                    if (((int)submitScoreBtnIndex) > 10)
+                    if (submitScoreBtnIndex > 10)
                     {
                         submitScoreBtnIndex = 10;
                     }
@@ -96,36 +96,36 @@ public partial class globals : MonoBehaviour
                     }
 
                     //set menu button sprites
-                    switch (((int)submitScoreBtnIndex))
+                    switch (submitScoreBtnIndex)
                     {
                         case 3:
-                            GUI.DrawTexture(new Rect((((float)360)), (((float)234)), (((float)100)), (((float)100))), menuSelected100x100);
+                            GUI.DrawTexture(new Rect(360, 234, 100, 100), menuSelected100x100);
                             break;
                         case 4:
-                            GUI.DrawTexture(new Rect((((float)470)), (((float)234)), (((float)100)), (((float)100))), menuSelected100x100);
+                            GUI.DrawTexture(new Rect(470, 234, 100, 100), menuSelected100x100);
                             break;
                         case 5:
-                            GUI.DrawTexture(new Rect((((float)580)), (((float)234)), (((float)100)), (((float)100))), menuSelected100x100);
+                            GUI.DrawTexture(new Rect(580, 234, 100, 100), menuSelected100x100);
                             break;
                         case 6:
-                            GUI.DrawTexture(new Rect((((float)360)), (((float)434)), (((float)100)), (((float)100))), menuSelected100x100);
+                            GUI.DrawTexture(new Rect(360, 434, 100, 100), menuSelected100x100);
                             break;
                         case 7:
-                            GUI.DrawTexture(new Rect((((float)470)), (((float)434)), (((float)100)), (((float)100))), menuSelected100x100);
+                            GUI.DrawTexture(new Rect(470, 434, 100, 100), menuSelected100x100);
                             break;
                         case 8:
-                            GUI.DrawTexture(new Rect((((float)580)), (((float)434)), (((float)100)), (((float)100))), menuSelected100x100);
+                            GUI.DrawTexture(new Rect(580, 434, 100, 100), menuSelected100x100);
                             break;
                         case 9:
-                            GUI.DrawTexture(new Rect((((float)212)), (((float)544)), (((float)600)), (((float)100))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(212, 544, 600, 100), menuSelected700x75);
                             break;
                         case 10:
-                            GUI.DrawTexture(new Rect((((float)212)), (((float)644)), (((float)600)), (((float)100))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(212, 644, 600, 100), menuSelected700x75);
                             break;
                     }
 
 
-                    if ((GUI.RepeatButton(new Rect((((float)360)), (((float)234)), (((float)100)), (((float)100))), "-") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 3))))
+                    if ((GUI.RepeatButton(new Rect(360, 234, 100, 100), "-") || ((btnADown == true) && (submitScoreBtnIndex == 3))))
                     {
 
      
@@ -137,14 +137,14 @@ public partial class globals : MonoBehaviour
 
                         charTime[0] += UnityEngine.Time.deltaTime;
 
-                        if (!(((float)charTime[0]) <= timePerClick))
+                        if (!(charTime[0] <= timePerClick))
                         {
                             clickScript.playNoise = 2;
                             playerName[0]--;
                             charTime[0] -= timePerClick;
                         }
                     }
-                    if ((GUI.RepeatButton(new Rect((((float)470)), (((float)234)), (((float)100)), (((float)100))), "-") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 4))))
+                    if ((GUI.RepeatButton(new Rect(470, 234, 100, 100), "-") || ((btnADown == true) && (submitScoreBtnIndex == 4))))
                     {
 
 
@@ -157,14 +157,14 @@ public partial class globals : MonoBehaviour
 
                         charTime[1] += UnityEngine.Time.deltaTime;
 
-                        if (!(((float)charTime[1]) <= timePerClick))
+                        if (!(charTime[1] <= timePerClick))
                         {
                             clickScript.playNoise = 2;
                             playerName[1]--;
                             charTime[1] -= timePerClick;
                         }
                     }
-                    if ((GUI.RepeatButton(new Rect((((float)580)), (((float)234)), (((float)100)), (((float)100))), "-") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 5))))
+                    if ((GUI.RepeatButton(new Rect(580, 234, 100, 100), "-") || ((btnADown == true) && (submitScoreBtnIndex == 5))))
                     {
 
 
@@ -177,14 +177,14 @@ public partial class globals : MonoBehaviour
 
                         charTime[2] += UnityEngine.Time.deltaTime;
 
-                        if (!(((float)charTime[2]) <= timePerClick))
+                        if (!(charTime[2] <= timePerClick))
                         {
                             clickScript.playNoise = 2;
                             playerName[2]--;
                             charTime[2] -= timePerClick;
                         }
                     }
-                    if ((GUI.RepeatButton(new Rect((((float)360)), (((float)434)), (((float)100)), (((float)100))), "+") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 6))))
+                    if ((GUI.RepeatButton(new Rect(360, 434, 100, 100), "+") || ((btnADown == true) && (submitScoreBtnIndex == 6))))
                     {
 
 
@@ -198,14 +198,14 @@ public partial class globals : MonoBehaviour
 
                         charTime[0] += UnityEngine.Time.deltaTime;
 
-                        if (!(((float)charTime[0]) <= timePerClick))
+                        if (!(charTime[0] <= timePerClick))
                         {
                             clickScript.playNoise = 2;
                             playerName[0]++;
                             charTime[0] -= timePerClick;
                         }
                     }
-                    if ((GUI.RepeatButton(new Rect((((float)470)), (((float)434)), (((float)100)), (((float)100))), "+") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 7))))
+                    if ((GUI.RepeatButton(new Rect(470, 434, 100, 100), "+") || ((btnADown == true) && (submitScoreBtnIndex == 7))))
                     {
 
 
@@ -218,14 +218,14 @@ public partial class globals : MonoBehaviour
 
                         charTime[1] += UnityEngine.Time.deltaTime;
 
-                        if (!(((float)charTime[1]) <= timePerClick))
+                        if (!(charTime[1] <= timePerClick))
                         {
                             clickScript.playNoise = 2;
                             playerName[1]++;
                             charTime[1] -= timePerClick;
                         }
                     }
-                    if ((GUI.RepeatButton(new Rect((((float)580)), (((float)434)), (((float)100)), (((float)100))), "+") || ((btnADown == true) && (((int)submitScoreBtnIndex) == 8))))
+                    if ((GUI.RepeatButton(new Rect(580, 434, 100, 100), "+") || ((btnADown == true) && (submitScoreBtnIndex == 8))))
                     {
 
 
@@ -237,7 +237,7 @@ public partial class globals : MonoBehaviour
 
                         charTime[2] += UnityEngine.Time.deltaTime;
 
-                        if (!(((float)charTime[2]) <= timePerClick))
+                        if (!(charTime[2] <= timePerClick))
                         {
                             clickScript.playNoise = 2;
                             playerName[2]++;
@@ -249,45 +249,45 @@ public partial class globals : MonoBehaviour
 
                     for (int i = 0; i < 9; ++i)
                     {
-                        if (((float)playerName[i]) < 0)
+                        if (playerName[i] < 0)
                         {
-                            playerName[i] += 38;
+                            playerName[i] += highScoreChars.Length;
                         }
                     }
 
-                    playerName[0] = ((int)((float)(playerName[0]) % (float)38));
-                    playerName[1] = ((int)((float)(playerName[1]) % (float)38));
-                    playerName[2] = ((int)((float)(playerName[2]) % (float)38));
-                    playerName[3] = ((int)((float)(playerName[3]) % (float)38));
-                    playerName[4] = ((int)((float)(playerName[4]) % (float)38));
-                    playerName[5] = ((int)((float)(playerName[5]) % (float)38));
-                    playerName[6] = ((int)((float)(playerName[6]) % (float)38));
-                    playerName[7] = ((int)((float)(playerName[7]) % (float)38));
-                    playerName[8] = ((int)((float)(playerName[8]) % (float)38));
+                    playerName[0] = playerName[0] % highScoreChars.Length;
+                    playerName[1] = playerName[1] % highScoreChars.Length;
+                    playerName[2] = playerName[2] % highScoreChars.Length;
+                    playerName[3] = playerName[3] % highScoreChars.Length;
+                    playerName[4] = playerName[4] % highScoreChars.Length;
+                    playerName[5] = playerName[5] % highScoreChars.Length;
+                    playerName[6] = playerName[6] % highScoreChars.Length;
+                    playerName[7] = playerName[7] % highScoreChars.Length;
+                    playerName[8] = playerName[8] % highScoreChars.Length;
 
 
 
                     GUI.contentColor = Color.black;
-                    GUI.Label(new Rect((((float)352)), (((float)326)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[0])].ToString());
-                    GUI.Label(new Rect((((float)462)), (((float)326)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[1])].ToString());
-                    GUI.Label(new Rect((((float)572)), (((float)326)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[2])].ToString());
-                    GUI.Label(new Rect((((float)368)), (((float)326)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[0])].ToString());
-                    GUI.Label(new Rect((((float)478)), (((float)326)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[1])].ToString());
-                    GUI.Label(new Rect((((float)588)), (((float)326)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[2])].ToString());
-                    GUI.Label(new Rect((((float)352)), (((float)342)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[0])].ToString());
-                    GUI.Label(new Rect((((float)462)), (((float)342)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[1])].ToString());
-                    GUI.Label(new Rect((((float)572)), (((float)342)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[2])].ToString());
-                    GUI.Label(new Rect((((float)368)), (((float)342)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[0])].ToString());
-                    GUI.Label(new Rect((((float)478)), (((float)342)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[1])].ToString());
-                    GUI.Label(new Rect((((float)588)), (((float)342)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[2])].ToString());
+                    GUI.Label(new Rect(352, 326, 100, 100), highScoreChars[playerName[0]].ToString());
+                    GUI.Label(new Rect(462, 326, 100, 100), highScoreChars[playerName[1]].ToString());
+                    GUI.Label(new Rect(572, 326, 100, 100), highScoreChars[playerName[2]].ToString());
+                    GUI.Label(new Rect(368, 326, 100, 100), highScoreChars[playerName[0]].ToString());
+                    GUI.Label(new Rect(478, 326, 100, 100), highScoreChars[playerName[1]].ToString());
+                    GUI.Label(new Rect(588, 326, 100, 100), highScoreChars[playerName[2]].ToString());
+                    GUI.Label(new Rect(352, 342, 100, 100), highScoreChars[playerName[0]].ToString());
+                    GUI.Label(new Rect(462, 342, 100, 100), highScoreChars[playerName[1]].ToString());
+                    GUI.Label(new Rect(572, 342, 100, 100), highScoreChars[playerName[2]].ToString());
+                    GUI.Label(new Rect(368, 342, 100, 100), highScoreChars[playerName[0]].ToString());
+                    GUI.Label(new Rect(478, 342, 100, 100), highScoreChars[playerName[1]].ToString());
+                    GUI.Label(new Rect(588, 342, 100, 100), highScoreChars[playerName[2]].ToString());
 
                     GUI.contentColor = Color.white;
-                    GUI.Label(new Rect((((float)360)), (((float)334)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[0])].ToString());
-                    GUI.Label(new Rect((((float)470)), (((float)334)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[1])].ToString());
-                    GUI.Label(new Rect((((float)580)), (((float)334)), (((float)100)), (((float)100))), highScoreChars[((int)playerName[2])].ToString());
+                    GUI.Label(new Rect(360, 334, 100, 100), highScoreChars[playerName[0]].ToString());
+                    GUI.Label(new Rect(470, 334, 100, 100), highScoreChars[playerName[1]].ToString());
+                    GUI.Label(new Rect(580, 334, 100, 100), highScoreChars[playerName[2]].ToString());
 
                     GUI.skin.button.alignment = TextAnchor.MiddleCenter;
-                    if ((GUI.Button(new Rect((((float)212)), (((float)644)), (((float)600)), (((float)100))), txtRetry) || ((btnADown == true) && (((int)submitScoreBtnIndex) == 10))))
+                    if ((GUI.Button(new Rect(212, 644, 600, 100), txtRetry) || ((btnADown == true) && (submitScoreBtnIndex == 10))))
                     {
                         btnADown = false;
                         clickScript.playNoise = 1;
@@ -297,8 +297,8 @@ public partial class globals : MonoBehaviour
                     //submit score box
                     GUI.skin.button.alignment = TextAnchor.MiddleCenter;
                     if (scoreSent == 0 && 
-                        (GUI.Button(new Rect((((float)212)), (((float)544)), (((float)600)), (((float)100))), txtSubmitTime))
-                        || ((btnADown == true) && ((((int)submitScoreBtnIndex) == 9) && (scoreSent == 0))))
+                        (GUI.Button(new Rect(212, 544, 600, 100), txtSubmitTime))
+                        || ((btnADown == true) && ((submitScoreBtnIndex == 9) && (scoreSent == 0))))
                     {
                         btnADown = false;
                         scoreSent = 1;
@@ -327,7 +327,7 @@ public partial class globals : MonoBehaviour
                     }
 
                     //back
-                    if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
+                    if ((GUI.Button(new Rect(900, 644, 100, 100), "") || (btnBDown == true)))
                     {
                         clickScript.playNoise = 1;
 
@@ -342,18 +342,18 @@ public partial class globals : MonoBehaviour
             GUI.skin.font = smallFont;
             GUI.skin.label.alignment = TextAnchor.UpperLeft;
 
-            GUI.DrawTexture(new Rect((((float)0)), (((float)760)), (((float)1024)), (((float)100))), currentFlag);
+            GUI.DrawTexture(new Rect(0, 760, 1024, 100), currentFlag);
 
-            GUI.DrawTexture(new Rect((((float)600)), (((float)780)), (((float)32)), (((float)32))), guiBtnA);
-            GUI.Label(new Rect((((float)650)), (((float)780)), (((float)768)), (((float)50))), txtAButton);
+            GUI.DrawTexture(new Rect(600, 780, 32, 32), guiBtnA);
+            GUI.Label(new Rect(650, 780, 768, 50), txtAButton);
 
 
-            GUI.DrawTexture(new Rect((((float)830)), (((float)780)), (((float)32)), (((float)32))), guiBtnB);
-            GUI.Label(new Rect((((float)880)), (((float)780)), (((float)768)), (((float)50))), txtBButton);
+            GUI.DrawTexture(new Rect(830, 780, 32, 32), guiBtnB);
+            GUI.Label(new Rect(880, 780, 768, 50), txtBButton);
 
-            GUI.DrawTexture(new Rect((((float)15)), (((float)780)), (((float)32)), (((float)32))), guiBtnUpDown);
-            GUI.DrawTexture(new Rect((((float)60)), (((float)780)), (((float)32)), (((float)32))), guiBtnLeftRight);
-            GUI.Label(new Rect((((float)110)), (((float)780)), (((float)768)), (((float)50))), txtNavigateMenus);
+            GUI.DrawTexture(new Rect(15, 780, 32, 32), guiBtnUpDown);
+            GUI.DrawTexture(new Rect(60, 780, 32, 32), guiBtnLeftRight);
+            GUI.Label(new Rect(110, 780, 768, 50), txtNavigateMenus);
                 break;
             case "menu":
                 //set the curCol here because this is the carry over from the game
@@ -432,26 +432,26 @@ public partial class globals : MonoBehaviour
                     switch (menuBtnIndex)
                     {
                         case 0:
-                            GUI.DrawTexture(new Rect((((float)212)), (((float)200)), (((float)600)), (((float)75))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(212, 200, 600, 75), menuSelected700x75);
                             break;
                         case 1:
-                            GUI.DrawTexture(new Rect((((float)162)), (((float)300)), (((float)700)), (((float)75))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(162, 300, 700, 75), menuSelected700x75);
                             break;
                         case 2:
-                            GUI.DrawTexture(new Rect((((float)162)), (((float)430)), (((float)700)), (((float)75))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(162, 430, 700, 75), menuSelected700x75);
                             break;
                         case 3:
-                            GUI.DrawTexture(new Rect((((float)162)), (((float)530)), (((float)700)), (((float)75))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(162, 530, 700, 75), menuSelected700x75);
                             break;
                         case 4:
-                            GUI.DrawTexture(new Rect((((float)162)), (((float)630)), (((float)700)), (((float)75))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(162, 630, 700, 75), menuSelected700x75);
                             break;
                         case 5:
-                            GUI.DrawTexture(new Rect((((float)52)), (((float)650)), (((float)92)), (((float)74))), menuSelected92x74);
+                            GUI.DrawTexture(new Rect(52, 650, 92, 74), menuSelected92x74);
                             break;
 
                         case 6:
-                            GUI.DrawTexture(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), menuSelected100x100);
+                            GUI.DrawTexture(new Rect(900, 644, 100, 100), menuSelected100x100);
                             break;
 
                     }
@@ -472,12 +472,12 @@ public partial class globals : MonoBehaviour
 
                     if (version == "paid")
                     {
-                        if ((GUI.Button(new Rect((((float)112)), (((float)200)), (((float)75)), (((float)75))), "<") || ((menuBtnIndex == 0) && (tapLeft == true))))
+                        if ((GUI.Button(new Rect(112, 200, 75, 75), "<") || ((menuBtnIndex == 0) && (tapLeft == true))))
                         {
                             if (showMessageBox == false)
                             {
                                 gameDifficulty--;
-                                if (((int)gameDifficulty) < 0)
+                                if (gameDifficulty < 0)
                                 {
                                     gameDifficulty = 6;
                                 }
@@ -486,12 +486,12 @@ public partial class globals : MonoBehaviour
                             }
                         }
 
-                        if ((GUI.Button(new Rect((((float)837)), (((float)200)), (((float)75)), (((float)75))), ">") || ((menuBtnIndex == 0) && (tapRight == true))))
+                        if ((GUI.Button(new Rect(837, 200, 75, 75), ">") || ((menuBtnIndex == 0) && (tapRight == true))))
                         {
                             if (showMessageBox == false)
                             {
                                 gameDifficulty++;
-                                if (((int)gameDifficulty) > 6)
+                                if (gameDifficulty > 6)
                                 {
                                     gameDifficulty = 0;
                                 }
@@ -499,7 +499,7 @@ public partial class globals : MonoBehaviour
                                 clickScript.playNoise = 1;
                             }
                         }
-                        if ((GUI.Button(new Rect((((float)212)), (((float)200)), (((float)600)), (((float)75))), gameDifficultyString[gameDifficulty])))
+                        if ((GUI.Button(new Rect(212, 200, 600, 75), gameDifficultyString[gameDifficulty])))
                         {
                             if (showMessageBox == false)
                             {
@@ -529,7 +529,7 @@ public partial class globals : MonoBehaviour
                     }
                     else
                     {
-                        if ((GUI.Button(new Rect((((float)212)), (((float)200)), (((float)600)), (((float)75))), txtBuyNow)))
+                        if ((GUI.Button(new Rect(212, 200, 600, 75), txtBuyNow)))
                         {
                             if (showMessageBox == false)
                             {
@@ -540,7 +540,7 @@ public partial class globals : MonoBehaviour
                         }
                     }
 
-                    if ((GUI.Button(new Rect((((float)162)), (((float)300)), (((float)700)), (((float)75))), txtStart) || ((menuBtnIndex == 1) && (btnADown == true))))
+                    if ((GUI.Button(new Rect(162, 300, 700, 75), txtStart) || ((menuBtnIndex == 1) && (btnADown == true))))
                     {
 
                         if (showMessageBox == false)
@@ -575,7 +575,7 @@ public partial class globals : MonoBehaviour
 
                     }
 
-                    if ((GUI.Button(new Rect((((float)162)), (((float)430)), (((float)700)), (((float)75))), txtHighScores) || ((menuBtnIndex == 2) && (btnADown == true))))
+                    if ((GUI.Button(new Rect(162, 430, 700, 75), txtHighScores) || ((menuBtnIndex == 2) && (btnADown == true))))
                     {
                         if (showMessageBox == false)
                         {
@@ -586,7 +586,7 @@ public partial class globals : MonoBehaviour
                         }
                     }
 
-                    if ((GUI.Button(new Rect((((float)162)), (((float)530)), (((float)700)), (((float)75))), txtCredits) || ((menuBtnIndex == 3) && (btnADown == true))))
+                    if ((GUI.Button(new Rect(162, 530, 700, 75), txtCredits) || ((menuBtnIndex == 3) && (btnADown == true))))
                     {
                         if (showMessageBox == false)
                         {
@@ -599,7 +599,7 @@ public partial class globals : MonoBehaviour
 
                 }
 
-                if ((GUI.Button(new Rect((((float)162)), (((float)630)), (((float)700)), (((float)75))), txtSettings) || ((menuBtnIndex == 4) && (btnADown == true))))
+                if ((GUI.Button(new Rect(162, 630, 700, 75), txtSettings) || ((menuBtnIndex == 4) && (btnADown == true))))
                 {
                     if (showMessageBox == false)
                     {
@@ -612,7 +612,7 @@ public partial class globals : MonoBehaviour
                 switch (language)
                 {
                     case "english":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), englishFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
+                        if ((GUI.Button(new Rect(62, 660, 72, 54), englishFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -627,7 +627,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "french":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), frenchFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
+                        if ((GUI.Button(new Rect(62, 660, 72, 54), frenchFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -642,7 +642,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "german":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), germanFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
+                        if ((GUI.Button(new Rect(62, 660, 72, 54), germanFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -657,7 +657,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "spanish":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), spanishFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
+                        if ((GUI.Button(new Rect(62, 660, 72, 54), spanishFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -672,7 +672,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "italian":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), italianFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
+                        if ((GUI.Button(new Rect(62, 660, 72, 54), italianFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -687,7 +687,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "swedish":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), swedishFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
+                        if ((GUI.Button(new Rect(62, 660, 72, 54), swedishFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -702,7 +702,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "chinese":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), chineseFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
+                        if ((GUI.Button(new Rect(62, 660, 72, 54), chineseFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -717,7 +717,7 @@ public partial class globals : MonoBehaviour
                         }
                         break;
                     case "japanese":
-                        if ((GUI.Button(new Rect((((float)62)), (((float)660)), (((float)72)), (((float)54))), japaneseFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
+                        if ((GUI.Button(new Rect(62, 660, 72, 54), japaneseFlag) || ((menuBtnIndex == 5) && (btnADown == true))))
                         {
                             if (showMessageBox == false)
                             {
@@ -734,7 +734,7 @@ public partial class globals : MonoBehaviour
                 }
 
                 //exit
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "X") || ((menuBtnIndex == 6) && (btnADown == true))))
+                if ((GUI.Button(new Rect(900, 644, 100, 100), "X") || ((menuBtnIndex == 6) && (btnADown == true))))
                 {
                     if (showMessageBox == false)
                     {
@@ -750,19 +750,19 @@ public partial class globals : MonoBehaviour
                 GUI.skin.font = smallFont;
                 GUI.skin.label.alignment = TextAnchor.UpperLeft;
 
-                GUI.DrawTexture(new Rect((((float)0)), (((float)760)), (((float)1024)), (((float)100))), currentFlag);
+                GUI.DrawTexture(new Rect(0, 760, 1024, 100), currentFlag);
 
             
-                GUI.DrawTexture(new Rect((((float)600)), (((float)780)), (((float)32)), (((float)32))), guiBtnA);
-                GUI.Label(new Rect((((float)650)), (((float)780)), (((float)768)), (((float)50))), txtAButton);
+                GUI.DrawTexture(new Rect(600, 780, 32, 32), guiBtnA);
+                GUI.Label(new Rect(650, 780, 768, 50), txtAButton);
 
 
-                GUI.DrawTexture(new Rect((((float)830)), (((float)780)), (((float)32)), (((float)32))), guiBtnB);
-                GUI.Label(new Rect((((float)880)), (((float)780)), (((float)768)), (((float)50))), txtBButton);
+                GUI.DrawTexture(new Rect(830, 780, 32, 32), guiBtnB);
+                GUI.Label(new Rect(880, 780, 768, 50), txtBButton);
 
-                GUI.DrawTexture(new Rect((((float)15)), (((float)780)), (((float)32)), (((float)32))), guiBtnUpDown);
-                GUI.DrawTexture(new Rect((((float)60)), (((float)780)), (((float)32)), (((float)32))), guiBtnLeftRight);
-                GUI.Label(new Rect((((float)110)), (((float)780)), (((float)768)), (((float)50))), txtNavigateMenus);
+                GUI.DrawTexture(new Rect(15, 780, 32, 32), guiBtnUpDown);
+                GUI.DrawTexture(new Rect(60, 780, 32, 32), guiBtnLeftRight);
+                GUI.Label(new Rect(110, 780, 768, 50), txtNavigateMenus);
                 break;
             case "settings":
 
@@ -794,31 +794,31 @@ public partial class globals : MonoBehaviour
                 GUI.Label(new Rect(20, 212, 300, 75), txtVolume);
           
                
-                GUI.skin.horizontalSlider.normal.background = ((Texture2D)(object)buttonTexture);
-                GUI.skin.horizontalSlider.focused.background = ((Texture2D)(object)buttonTexture);
-                GUI.skin.horizontalSlider.active.background = ((Texture2D)(object)buttonTexture);
-                GUI.skin.horizontalSlider.hover.background = ((Texture2D)(object)buttonTexture);
-                GUI.skin.horizontalSliderThumb.normal.background = ((Texture2D)(object)buttonTexture);
-                GUI.skin.horizontalSliderThumb.focused.background = ((Texture2D)(object)buttonTexture);
-                GUI.skin.horizontalSliderThumb.active.background = ((Texture2D)(object)buttonTexture);
-                GUI.skin.horizontalSliderThumb.hover.background = ((Texture2D)(object)buttonTexture);
+                GUI.skin.horizontalSlider.normal.background = buttonTexture;
+                GUI.skin.horizontalSlider.focused.background = buttonTexture;
+                GUI.skin.horizontalSlider.active.background = buttonTexture;
+                GUI.skin.horizontalSlider.hover.background = buttonTexture;
+                GUI.skin.horizontalSliderThumb.normal.background = buttonTexture;
+                GUI.skin.horizontalSliderThumb.focused.background = buttonTexture;
+                GUI.skin.horizontalSliderThumb.active.background = buttonTexture;
+                GUI.skin.horizontalSliderThumb.hover.background = buttonTexture;
 
                 AudioListener.volume += btnLastXAxis * UnityEngine.Time.deltaTime;
                 if (!(AudioListener.volume >= 0))
                 {
-                    AudioListener.volume = ((float)0);
+                    AudioListener.volume = 0;
                 }
                 if (!(AudioListener.volume <= 1))
                 {
-                    AudioListener.volume = ((float)1);
+                    AudioListener.volume = 1;
                 }
-                GUI.DrawTexture(new Rect((((float)350)), (((float)225)), (((float)607)), (((float)50))), volumeGuiFade);
-                GUI.DrawTextureWithTexCoords(new Rect((((float)350)), (((float)225)), (((float)607)) * AudioListener.volume, (((float)50))), volumeGui, new Rect((((float)0)), (((float)0)), AudioListener.volume, (((float)1))));
+                GUI.DrawTexture(new Rect(350, 225, 607, 50), volumeGuiFade);
+                GUI.DrawTextureWithTexCoords(new Rect(350, 225, 607 * AudioListener.volume, 50), volumeGui, new Rect(0, 0, AudioListener.volume, 1));
 
-                AudioListener.volume = GUI.HorizontalSlider(new Rect((((float)350)), (((float)225)), (((float)607)), (((float)50))), AudioListener.volume, ((float)0), 1.0f);
+                AudioListener.volume = GUI.HorizontalSlider(new Rect(350, 225, 607, 50), AudioListener.volume, 0, 1.0f);
 
 
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
+                if ((GUI.Button(new Rect(900, 644, 100, 100), "") || (btnBDown == true)))
                 {
                     PlayerPrefs.SetFloat("volume", AudioListener.volume);
                     PlayerPrefs.Save();
@@ -842,13 +842,13 @@ public partial class globals : MonoBehaviour
 
                 GUI.skin.font = smallFont;
                 GUI.skin.label.alignment = TextAnchor.UpperLeft;
-                GUI.DrawTexture(new Rect((((float)0)), (((float)760)), (((float)1024)), (((float)100))), currentFlag);
+                GUI.DrawTexture(new Rect(0, 760, 1024, 100), currentFlag);
 
-                GUI.DrawTexture(new Rect((((float)830)), (((float)780)), (((float)32)), (((float)32))), guiBtnB);
-                GUI.Label(new Rect((((float)880)), (((float)780)), (((float)768)), (((float)50))), txtBButton);
+                GUI.DrawTexture(new Rect(830, 780, 32, 32), guiBtnB);
+                GUI.Label(new Rect(880, 780, 768, 50), txtBButton);
 
-                GUI.DrawTexture(new Rect((((float)15)), (((float)780)), (((float)32)), (((float)32))), guiBtnLeftRight);
-                GUI.Label(new Rect((((float)65)), (((float)780)), (((float)768)), (((float)50))), txtScrollUD);
+                GUI.DrawTexture(new Rect(15, 780, 32, 32), guiBtnLeftRight);
+                GUI.Label(new Rect(65, 780, 768, 50), txtScrollUD);
                 break;
             case "credits":
 
@@ -896,12 +896,12 @@ public partial class globals : MonoBehaviour
                 switch (language)
                 {
                     case "chinese":
-                        if ((GUI.Button(new Rect((((float)71)), (((float)231)), (((float)884)), (((float)30))), " Alex Blake - Example Studio")))
+                        if ((GUI.Button(new Rect(71, 231, 884, 30), " Alex Blake - Example Studio")))
                         {
                             clickScript.playNoise = 1;
                             Application.OpenURL("http://studio.example/games/");
                         }
-                        if ((GUI.Button(new Rect((((float)71)), (((float)312)), (((float)884)), (((float)30))), "Sam Rivers - http://www.composer.example/")))
+                        if ((GUI.Button(new Rect(71, 312, 884, 30), "Sam Rivers - http://www.composer.example/")))
                         {
                             clickScript.playNoise = 1;
                             Application.OpenURL("http://www.composer.example/");
@@ -909,12 +909,12 @@ public partial class globals : MonoBehaviour
                         break;
 
                     case "japanese":
-                        if ((GUI.Button(new Rect((((float)71)), (((float)240)), (((float)884)), (((float)30))), " Alex Blake - Example Studio")))
+                        if ((GUI.Button(new Rect(71, 240, 884, 30), " Alex Blake - Example Studio")))
                         {
                             clickScript.playNoise = 1;
                             Application.OpenURL("http://studio.example/games/");
                         }
-                        if ((GUI.Button(new Rect((((float)71)), (((float)339)), (((float)884)), (((float)30))), "Sam Rivers - http://www.composer.example/")))
+                        if ((GUI.Button(new Rect(71, 339, 884, 30), "Sam Rivers - http://www.composer.example/")))
                         {
                             clickScript.playNoise = 1;
                             Application.OpenURL("http://www.composer.example/");
@@ -922,12 +922,12 @@ public partial class globals : MonoBehaviour
                         break;
 
                     default:
-                        if ((GUI.Button(new Rect((((float)69)), (((float)246)), (((float)884)), (((float)30))), " Alex Blake - Example Studio")))
+                        if ((GUI.Button(new Rect(69, 246, 884, 30), " Alex Blake - Example Studio")))
                         {
                             clickScript.playNoise = 1;
                             Application.OpenURL("http://studio.example/games/");
                         }
-                        if ((GUI.Button(new Rect((((float)69)), (((float)358)), (((float)884)), (((float)30))), "Sam Rivers - http://www.composer.example/")))
+                        if ((GUI.Button(new Rect(69, 358, 884, 30), "Sam Rivers - http://www.composer.example/")))
                         {
                             clickScript.playNoise = 1;
                             Application.OpenURL("http://www.composer.example/");
@@ -935,13 +935,13 @@ public partial class globals : MonoBehaviour
                         break;
                 }
 
-                if ((GUI.Button(new Rect((((float)24)), (((float)644)), (((float)400)), (((float)50))), "http://gamesite.example")))
+                if ((GUI.Button(new Rect(24, 644, 400, 50), "http://gamesite.example")))
                 {
                     clickScript.playNoise = 1;
                     Application.OpenURL("http://gamesite.example");
                 }
                 GUI.skin.font = timeFont;
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
+                if ((GUI.Button(new Rect(900, 644, 100, 100), "") || (btnBDown == true)))
                 {
                     clickScript.playNoise = 1;
                     screen = "menu";
@@ -952,10 +952,10 @@ public partial class globals : MonoBehaviour
 
                 GUI.skin.font = smallFont;
                 GUI.skin.label.alignment = TextAnchor.UpperLeft;
-                GUI.DrawTexture(new Rect((((float)0)), (((float)760)), (((float)1024)), (((float)100))), currentFlag);
+                GUI.DrawTexture(new Rect(0, 760, 1024, 100), currentFlag);
 
-                GUI.DrawTexture(new Rect((((float)830)), (((float)780)), (((float)32)), (((float)32))), guiBtnB);
-                GUI.Label(new Rect((((float)880)), (((float)780)), (((float)768)), (((float)50))), txtBButton);
+                GUI.DrawTexture(new Rect(830, 780, 32, 32), guiBtnB);
+                GUI.Label(new Rect(880, 780, 768, 50), txtBButton);
                 break;
             case "controls":
 
@@ -989,13 +989,13 @@ public partial class globals : MonoBehaviour
 
 
 
-                GUI.DrawTexture(new Rect((((float)160)), (((float)530)), (((float)128)), (((float)128))), invulnerabilityTexture);
-                GUI.DrawTexture(new Rect((((float)448)), (((float)530)), (((float)128)), (((float)128))), shrinkTexture);
-                GUI.DrawTexture(new Rect((((float)740)), (((float)530)), (((float)128)), (((float)128))), slowDownTexture);
+                GUI.DrawTexture(new Rect(160, 530, 128, 128), invulnerabilityTexture);
+                GUI.DrawTexture(new Rect(448, 530, 128, 128), shrinkTexture);
+                GUI.DrawTexture(new Rect(740, 530, 128, 128), slowDownTexture);
 
                 GUI.skin.font = timeFont;
                 //back
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
+                if ((GUI.Button(new Rect(900, 644, 100, 100), "") || (btnBDown == true)))
                 {
                     clickScript.playNoise = 1;
                     screen = "menu";
@@ -1039,16 +1039,16 @@ public partial class globals : MonoBehaviour
                     switch (menuBtnIndex)
                     {
                         case 0:
-                            GUI.DrawTexture(new Rect((((float)162)), (((float)300)), (((float)700)), (((float)75))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(162, 300, 700, 75), menuSelected700x75);
                             break;
                         case 1:
-                            GUI.DrawTexture(new Rect((((float)162)), (((float)400)), (((float)700)), (((float)75))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(162, 400, 700, 75), menuSelected700x75);
                             break;
                         case 2:
-                            GUI.DrawTexture(new Rect((((float)162)), (((float)500)), (((float)700)), (((float)75))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(162, 500, 700, 75), menuSelected700x75);
                             break;
                         case 3:
-                            GUI.DrawTexture(new Rect((((float)162)), (((float)650)), (((float)700)), (((float)75))), menuSelected700x75);
+                            GUI.DrawTexture(new Rect(162, 650, 700, 75), menuSelected700x75);
                             break;
                     }
 
@@ -1062,7 +1062,7 @@ public partial class globals : MonoBehaviour
                     }
 
 
-                    if ((GUI.Button(new Rect((((float)212)), (((float)300)), (((float)600)), (((float)75))), txtAchievements) || ((menuBtnIndex == 0) && (btnADown == true))))
+                    if ((GUI.Button(new Rect(212, 300, 600, 75), txtAchievements) || ((menuBtnIndex == 0) && (btnADown == true))))
                     {
 
                         clickScript.playNoise = 1;
@@ -1071,7 +1071,7 @@ public partial class globals : MonoBehaviour
                         btnADown = false;
                     }
 
-                    if ((GUI.Button(new Rect((((float)212)), (((float)400)), (((float)600)), (((float)75))), txtLocalScores) || ((menuBtnIndex == 1) && (btnADown == true))))
+                    if ((GUI.Button(new Rect(212, 400, 600, 75), txtLocalScores) || ((menuBtnIndex == 1) && (btnADown == true))))
                     {
                         clickScript.playNoise = 1;
                         if (gameDifficulty == 6)
@@ -1084,7 +1084,7 @@ public partial class globals : MonoBehaviour
                         btnADown = false;
                     }
 
-                    if ((GUI.Button(new Rect((((float)212)), (((float)500)), (((float)600)), (((float)75))), txtGlobalScores) || ((menuBtnIndex == 2) && (btnADown == true))))
+                    if ((GUI.Button(new Rect(212, 500, 600, 75), txtGlobalScores) || ((menuBtnIndex == 2) && (btnADown == true))))
                     {
                         if (isConnected() == true)
                         {
@@ -1120,7 +1120,7 @@ public partial class globals : MonoBehaviour
 
 
 
-                    if ((GUI.Button(new Rect((((float)212)), (((float)650)), (((float)600)), (((float)75))), txtResetScores) || ((menuBtnIndex == 3) && (btnADown == true))))
+                    if ((GUI.Button(new Rect(212, 650, 600, 75), txtResetScores) || ((menuBtnIndex == 3) && (btnADown == true))))
                     {
                         clickScript.playNoise = 1;
                         showMessageBox = true;
@@ -1131,7 +1131,7 @@ public partial class globals : MonoBehaviour
                     }
 
                     GUI.skin.font = timeFont;
-                    if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "")|| (btnBDown == true) ))
+                    if ((GUI.Button(new Rect(900, 644, 100, 100), "")|| (btnBDown == true) ))
                     {
                         if (showMessageBox == false)
                         {
@@ -1147,26 +1147,26 @@ public partial class globals : MonoBehaviour
                 {
 
                     GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-                    GUI.Label(new Rect((((float)212)), (((float)300)), (((float)600)), (((float)75))), txtLocalScores);
-                    GUI.Label(new Rect((((float)212)), (((float)400)), (((float)600)), (((float)75))), txtGlobalScores);
-                    GUI.Label(new Rect((((float)212)), (((float)500)), (((float)600)), (((float)75))), txtResetScores);
+                    GUI.Label(new Rect(212, 300, 600, 75), txtLocalScores);
+                    GUI.Label(new Rect(212, 400, 600, 75), txtGlobalScores);
+                    GUI.Label(new Rect(212, 500, 600, 75), txtResetScores);
    
 
                 }
                 GUI.skin.font = smallFont;
                 GUI.skin.label.alignment = TextAnchor.UpperLeft;
 
-                GUI.DrawTexture(new Rect((((float)0)), (((float)760)), (((float)1024)), (((float)100))), currentFlag);
+                GUI.DrawTexture(new Rect(0, 760, 1024, 100), currentFlag);
 
-                GUI.DrawTexture(new Rect((((float)600)), (((float)780)), (((float)32)), (((float)32))), guiBtnA);
-                GUI.Label(new Rect((((float)650)), (((float)780)), (((float)768)), (((float)50))), txtAButton);
+                GUI.DrawTexture(new Rect(600, 780, 32, 32), guiBtnA);
+                GUI.Label(new Rect(650, 780, 768, 50), txtAButton);
 
 
-                GUI.DrawTexture(new Rect((((float)830)), (((float)780)), (((float)32)), (((float)32))), guiBtnB);
-                GUI.Label(new Rect((((float)880)), (((float)780)), (((float)768)), (((float)50))), txtBButton);
+                GUI.DrawTexture(new Rect(830, 780, 32, 32), guiBtnB);
+                GUI.Label(new Rect(880, 780, 768, 50), txtBButton);
 
-                GUI.DrawTexture(new Rect((((float)15)), (((float)780)), (((float)32)), (((float)32))), guiBtnUpDown);
-                GUI.Label(new Rect((((float)65)), (((float)780)), (((float)768)), (((float)50))), txtScrollUD);
+                GUI.DrawTexture(new Rect(15, 780, 32, 32), guiBtnUpDown);
+                GUI.Label(new Rect(65, 780, 768, 50), txtScrollUD);
                 break;
             case "achievements":
                 GUI.skin.font = timeFont;
@@ -1195,8 +1195,8 @@ public partial class globals : MonoBehaviour
 
                 GUI.skin.verticalScrollbar.fixedWidth = 30;
                 GUI.skin.verticalScrollbarThumb.fixedWidth = 30;
-                GUI.skin.verticalScrollbar.normal.background = ((Texture2D)(object)buttonTexture);
-                GUI.skin.verticalScrollbarThumb.normal.background = ((Texture2D)(object)scrollThumb);
+                GUI.skin.verticalScrollbar.normal.background = buttonTexture;
+                GUI.skin.verticalScrollbarThumb.normal.background = scrollThumb;
 
 
 
@@ -1394,7 +1394,7 @@ public partial class globals : MonoBehaviour
                 GUI.skin.font = timeFont;
                 GUI.skin.label.alignment = TextAnchor.UpperCenter;
 
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
+                if ((GUI.Button(new Rect(900, 644, 100, 100), "") || (btnBDown == true)))
                 {
                     clickScript.playNoise = 1;
                     screen = "highScores";
@@ -1404,14 +1404,14 @@ public partial class globals : MonoBehaviour
 
                 GUI.skin.font = smallFont;
                 GUI.skin.label.alignment = TextAnchor.UpperLeft;
-                GUI.DrawTexture(new Rect((((float)0)), (((float)760)), (((float)1024)), (((float)100))), currentFlag);
+                GUI.DrawTexture(new Rect(0, 760, 1024, 100), currentFlag);
       
 
-                GUI.DrawTexture(new Rect((((float)830)), (((float)780)), (((float)32)), (((float)32))), guiBtnB);
-                GUI.Label(new Rect((((float)880)), (((float)780)), (((float)768)), (((float)50))), txtBButton);
+                GUI.DrawTexture(new Rect(830, 780, 32, 32), guiBtnB);
+                GUI.Label(new Rect(880, 780, 768, 50), txtBButton);
 
-                GUI.DrawTexture(new Rect((((float)15)), (((float)780)), (((float)32)), (((float)32))), guiBtnUpDown);
-                GUI.Label(new Rect((((float)65)), (((float)780)), (((float)768)), (((float)50))), txtScrollUD);
+                GUI.DrawTexture(new Rect(15, 780, 32, 32), guiBtnUpDown);
+                GUI.Label(new Rect(65, 780, 768, 50), txtScrollUD);
                 break;
             case "localHighScores":
                 GUI.skin.font = timeFont;
@@ -1479,20 +1479,20 @@ public partial class globals : MonoBehaviour
                 //normal game
                 if (version == "paid")
                 {
-                    if ((GUI.Button(new Rect((((float)112)), (((float)200)), (((float)75)), (((float)75))), "<") || (tapLeft == true)))
+                    if ((GUI.Button(new Rect(112, 200, 75, 75), "<") || (tapLeft == true)))
                     {
                         gameDifficulty--;
-                        if (((int)gameDifficulty) < 0)
+                        if (gameDifficulty < 0)
                         {
                             gameDifficulty = 5;
                         }
                         clickScript.playNoise = 1;
                         tapLeft = false;
                     }
-                    if ((GUI.Button(new Rect((((float)837)), (((float)200)), (((float)75)), (((float)75))), ">") || (tapRight == true)))
+                    if ((GUI.Button(new Rect(837, 200, 75, 75), ">") || (tapRight == true)))
                     {
                         gameDifficulty++;
-                        if (((int)gameDifficulty) > 5)
+                        if (gameDifficulty > 5)
                         {
                             gameDifficulty = 0;
                         }
@@ -1500,7 +1500,7 @@ public partial class globals : MonoBehaviour
                         tapRight = false;
 
                     }
-                    GUI.Label(new Rect((((float)212)), (((float)200)), (((float)600)), (((float)75))), gameDifficultyString[gameDifficulty]);
+                    GUI.Label(new Rect(212, 200, 600, 75), gameDifficultyString[gameDifficulty]);
                 }
 
                 GUI.skin.font = smallFont;
@@ -1564,7 +1564,7 @@ public partial class globals : MonoBehaviour
 
                 GUI.skin.font = timeFont;
 
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
+                if ((GUI.Button(new Rect(900, 644, 100, 100), "") || (btnBDown == true)))
                 {
                     clickScript.playNoise = 1;
                     screen = "highScores";
@@ -1574,14 +1574,14 @@ public partial class globals : MonoBehaviour
 
                 GUI.skin.font = smallFont;
                 GUI.skin.label.alignment = TextAnchor.UpperLeft;
-                GUI.DrawTexture(new Rect((((float)0)), (((float)760)), (((float)1024)), (((float)100))), currentFlag);
+                GUI.DrawTexture(new Rect(0, 760, 1024, 100), currentFlag);
     
 
-                GUI.DrawTexture(new Rect((((float)830)), (((float)780)), (((float)32)), (((float)32))), guiBtnB);
-                GUI.Label(new Rect((((float)880)), (((float)780)), (((float)768)), (((float)50))), txtBButton);
+                GUI.DrawTexture(new Rect(830, 780, 32, 32), guiBtnB);
+                GUI.Label(new Rect(880, 780, 768, 50), txtBButton);
 
-                GUI.DrawTexture(new Rect((((float)15)), (((float)780)), (((float)32)), (((float)32))), guiBtnLeftRight);
-                GUI.Label(new Rect((((float)65)), (((float)780)), (((float)768)), (((float)50))), txtNavigateMenus);
+                GUI.DrawTexture(new Rect(15, 780, 32, 32), guiBtnLeftRight);
+                GUI.Label(new Rect(65, 780, 768, 50), txtNavigateMenus);
                 break;
             case "globalHighScores":
 
@@ -1633,7 +1633,7 @@ public partial class globals : MonoBehaviour
                 }
 
                 float magicTimeFloat = 0;
-                if ((((int)gameDifficulty) == 6))
+                if (gameDifficulty == 6)
                 {
     
                     GUI.skin.font = smallFont;
@@ -1641,8 +1641,8 @@ public partial class globals : MonoBehaviour
                     GUI.skin.label.alignment = TextAnchor.UpperRight;
                     GUI.skin.verticalScrollbar.fixedWidth = 30;
                     GUI.skin.verticalScrollbarThumb.fixedWidth = 30;
-                    GUI.skin.verticalScrollbar.normal.background = ((Texture2D)(object)buttonTexture);
-                    GUI.skin.verticalScrollbarThumb.normal.background = ((Texture2D)(object)scrollThumb);
+                    GUI.skin.verticalScrollbar.normal.background = buttonTexture;
+                    GUI.skin.verticalScrollbarThumb.normal.background = scrollThumb;
 
 
                     if (yourWeeklyScoreData.length == 4)
@@ -1660,7 +1660,7 @@ public partial class globals : MonoBehaviour
                     weeklyScrollPosition.y -= btnLastYAxis * 4;
 
                     weeklyScrollPosition = (GUI.BeginScrollView(new Rect(0, 250, 1000, 370), weeklyScrollPosition, new Rect(0, 0, 960, 2000), false, true));
-                    GUI.DrawTexture(new Rect((((float)0)), (((float)0)), (((float)960)), (((float)2000))), transBlack);
+                    GUI.DrawTexture(new Rect(0, 0, 960, 2000), transBlack);
 
 
 
@@ -1685,8 +1685,8 @@ public partial class globals : MonoBehaviour
                         GUI.skin.label.alignment = TextAnchor.UpperRight;
                         GUI.skin.verticalScrollbar.fixedWidth = 30;
                         GUI.skin.verticalScrollbarThumb.fixedWidth = 30;
-                        GUI.skin.verticalScrollbar.normal.background = ((Texture2D)(object)buttonTexture);
-                        GUI.skin.verticalScrollbarThumb.normal.background = ((Texture2D)(object)scrollThumb);
+                        GUI.skin.verticalScrollbar.normal.background = buttonTexture;
+                        GUI.skin.verticalScrollbarThumb.normal.background = scrollThumb;
 
 
                         if (yourWeeklyScoreData.length == 4)
@@ -1700,7 +1700,7 @@ public partial class globals : MonoBehaviour
                         weeklyScrollPosition.y -= btnLastYAxis * 4;
 
                         weeklyScrollPosition = (GUI.BeginScrollView(new Rect(0, 250, 500, 370), weeklyScrollPosition, new Rect(0, 0, 460, 2000), false, true));
-                        GUI.DrawTexture(new Rect((((float)0)), (((float)0)), (((float)460)), (((float)2000))), transBlack);
+                        GUI.DrawTexture(new Rect(0, 0, 460, 2000), transBlack);
 
 
 
@@ -1733,7 +1733,7 @@ public partial class globals : MonoBehaviour
                     allTimeScrollPosition.y -= btnLastYAxis * 4;
 
                     allTimeScrollPosition = (GUI.BeginScrollView(new Rect(512, 250, 500, 370), allTimeScrollPosition, new Rect(0, 0, 460, 2000), false, true));
-                    GUI.DrawTexture(new Rect((((float)0)), (((float)0)), (((float)460)), (((float)2000))), transBlack);
+                    GUI.DrawTexture(new Rect(0, 0, 460, 2000), transBlack);
 
 
 
@@ -1756,14 +1756,14 @@ public partial class globals : MonoBehaviour
                 //difficulty
                 if (version == "paid")
                 {
-                    if ((GUI.Button(new Rect((((float)112)), (((float)100)), (((float)75)), (((float)75))), "<")||(tapLeft == true)))
+                    if ((GUI.Button(new Rect(112, 100, 75, 75), "<")||(tapLeft == true)))
                     {
                         tapLeft = false;
       
                         gameDifficulty--;
                         allTimeScrollPosition = new Vector2(0, 0);
                         weeklyScrollPosition = new Vector2(0, 0);
-                        if (((int)gameDifficulty) < 0)
+                        if (gameDifficulty < 0)
                         {
                             gameDifficulty = 6;
                         }
@@ -1778,13 +1778,13 @@ public partial class globals : MonoBehaviour
                   
                         clickScript.playNoise = 1;
                     }
-                    if ((GUI.Button(new Rect((((float)837)), (((float)100)), (((float)75)), (((float)75))), ">") || (tapRight == true)))
+                    if ((GUI.Button(new Rect(837, 100, 75, 75), ">") || (tapRight == true)))
                     {
                         tapRight = false;
                         gameDifficulty++;
                         allTimeScrollPosition = new Vector2(0, 0);
                         weeklyScrollPosition = new Vector2(0, 0);
-                        if (((int)gameDifficulty) > 6)
+                        if (gameDifficulty > 6)
                         {
                             gameDifficulty = 0;
                         }
@@ -1800,15 +1800,15 @@ public partial class globals : MonoBehaviour
                         clickScript.playNoise = 1;
                     }
                     GUI.color = Color.black;
-                    GUI.Label(new Rect((((float)212)), (((float)103)), (((float)600)), (((float)75))), gameDifficultyString[gameDifficulty]);
-                    GUI.Label(new Rect((((float)212)), (((float)106)), (((float)600)), (((float)75))), gameDifficultyString[gameDifficulty]);
+                    GUI.Label(new Rect(212, 103, 600, 75), gameDifficultyString[gameDifficulty]);
+                    GUI.Label(new Rect(212, 106, 600, 75), gameDifficultyString[gameDifficulty]);
                     GUI.color = Color.white;
-                    GUI.Label(new Rect((((float)212)), (((float)100)), (((float)600)), (((float)75))), gameDifficultyString[gameDifficulty]);
+                    GUI.Label(new Rect(212, 100, 600, 75), gameDifficultyString[gameDifficulty]);
                 }
 
                 GUI.skin.font = timeFont;
                 //back
-                if ((GUI.Button(new Rect((((float)900)), (((float)644)), (((float)100)), (((float)100))), "") || (btnBDown == true)))
+                if ((GUI.Button(new Rect(900, 644, 100, 100), "") || (btnBDown == true)))
                 {
                     clickScript.playNoise = 1;
                     screen = "highScores";
@@ -1818,18 +1818,18 @@ public partial class globals : MonoBehaviour
 
                 GUI.skin.font = smallFont;
                 GUI.skin.label.alignment = TextAnchor.UpperLeft;
-                GUI.DrawTexture(new Rect((((float)0)), (((float)760)), (((float)1024)), (((float)100))), currentFlag);
+                GUI.DrawTexture(new Rect(0, 760, 1024, 100), currentFlag);
 
     
        
-                GUI.DrawTexture(new Rect((((float)830)), (((float)780)), (((float)32)), (((float)32))), guiBtnB);
-                GUI.Label(new Rect((((float)880)), (((float)780)), (((float)768)), (((float)50))), txtBButton);
+                GUI.DrawTexture(new Rect(830, 780, 32, 32), guiBtnB);
+                GUI.Label(new Rect(880, 780, 768, 50), txtBButton);
 
 
-                GUI.DrawTexture(new Rect((((float)15)), (((float)780)), (((float)32)), (((float)32))), guiBtnUpDown);
+                GUI.DrawTexture(new Rect(15, 780, 32, 32), guiBtnUpDown);
     
-                GUI.DrawTexture(new Rect((((float)65)), (((float)780)), (((float)32)), (((float)32))), guiBtnLeftRight);
-                GUI.Label(new Rect((((float)115)), (((float)780)), (((float)768)), (((float)50))), txtNavigateMenus);
+                GUI.DrawTexture(new Rect(65, 780, 32, 32), guiBtnLeftRight);
+                GUI.Label(new Rect(115, 780, 768, 50), txtNavigateMenus);
 
             
                 break;
@@ -1874,34 +1874,34 @@ public partial class globals : MonoBehaviour
         
                 if (gameTime < 1)
                 {
-                    GUI.DrawTexture(new Rect((((float)0)), (((float)760) + ((1 - gameTime) * 100)), (((float)1024)), (((float)100))), currentFlag);
-                    GUI.DrawTexture(new Rect((((float)15)), (((float)780) + ((1 - gameTime) * 100)), (((float)32)), (((float)32))), guiBtnThumbStick);
+                    GUI.DrawTexture(new Rect(0, 760 + (1 - gameTime) * 100, 1024, 100), currentFlag);
+                    GUI.DrawTexture(new Rect(15, 780 + (1 - gameTime) * 100, 32, 32), guiBtnThumbStick);
              
-                    GUI.DrawTexture(new Rect((((float)560)), (((float)780) + ((1 - gameTime) * 100)), (((float)32)), (((float)32))), guiBtnA);
-                    GUI.Label(new Rect((((float)65)), (((float)780) + ((1 - gameTime) * 100)), (((float)480)), (((float)50))), txtMovement);
-                    GUI.Label(new Rect((((float)610)), (((float)780) + ((1 - gameTime) * 100)), (((float)480)), (((float)50))), txtHalfMovement);
+                    GUI.DrawTexture(new Rect(560, 780 + (1 - gameTime) * 100, 32, 32), guiBtnA);
+                    GUI.Label(new Rect(65, 780 + (1 - gameTime) * 100, 480, 50), txtMovement);
+                    GUI.Label(new Rect(610, 780 + (1 - gameTime) * 100, 480, 50), txtHalfMovement);
                 }
 
 
 
                 if (!(gameTime < 1) && !(gameTime >= 4))
                 {
-                    GUI.DrawTexture(new Rect((((float)0)), (((float)760)), (((float)1024)), (((float)100))), currentFlag);
-                    GUI.DrawTexture(new Rect((((float)15)), (((float)780)), (((float)32)), (((float)32))), guiBtnThumbStick);
-                    GUI.DrawTexture(new Rect((((float)560)), (((float)780)), (((float)32)), (((float)32))), guiBtnA);
-                    GUI.Label(new Rect((((float)65)), (((float)780)), (((float)480)), (((float)50))), txtMovement);
-                    GUI.Label(new Rect((((float)610)), (((float)780)), (((float)480)), (((float)50))), txtHalfMovement);
+                    GUI.DrawTexture(new Rect(0, 760, 1024, 100), currentFlag);
+                    GUI.DrawTexture(new Rect(15, 780, 32, 32), guiBtnThumbStick);
+                    GUI.DrawTexture(new Rect(560, 780, 32, 32), guiBtnA);
+                    GUI.Label(new Rect(65, 780, 480, 50), txtMovement);
+                    GUI.Label(new Rect(610, 780, 480, 50), txtHalfMovement);
                     
                 }
 
                 if (!(gameTime < 4) && !(gameTime >= 5))
                 {
-                    GUI.DrawTexture(new Rect((((float)0)), (((float)760) + ((gameTime - 4) * 100)), (((float)1024)), (((float)100))), currentFlag);
-                    GUI.DrawTexture(new Rect((((float)15)), (((float)780) + ((gameTime - 4) * 100)), (((float)32)), (((float)32))), guiBtnThumbStick);
-                    GUI.DrawTexture(new Rect((((float)560)), (((float)780) + ((gameTime - 4) * 100)), (((float)32)), (((float)32))), guiBtnA);
+                    GUI.DrawTexture(new Rect(0, 760 + (gameTime - 4) * 100, 1024, 100), currentFlag);
+                    GUI.DrawTexture(new Rect(15, 780 + (gameTime - 4) * 100, 32, 32), guiBtnThumbStick);
+                    GUI.DrawTexture(new Rect(560, 780 + (gameTime - 4) * 100, 32, 32), guiBtnA);
                     GUI.skin.font = smallFont;
-                    GUI.Label(new Rect((((float)65)), (((float)780) + ((gameTime - 4) * 100)), (((float)480)), (((float)50))), txtMovement);
-                    GUI.Label(new Rect((((float)610)), (((float)780) + ((gameTime - 4) * 100)), (((float)480)), (((float)50))), txtHalfMovement);
+                    GUI.Label(new Rect(65, 780 + (gameTime - 4) * 100, 480, 50), txtMovement);
+                    GUI.Label(new Rect(610, 780 + (gameTime - 4) * 100, 480, 50), txtHalfMovement);
                 }
 
 
@@ -1911,11 +1911,11 @@ public partial class globals : MonoBehaviour
         }
 
         //flash before ending
-        if (!(((float)screenFlash) <= 0))
+        if (!(screenFlash <= 0))
         {
-            GUI.DrawTexture(new Rect((((float)0)), (((float)0)), (((float)1024)), (((float)768))), whiteBox);
+            GUI.DrawTexture(new Rect(0, 0, 1024, 768), whiteBox);
             screenFlash -= UnityEngine.Time.deltaTime;
-            if (!(((float)screenFlash) >= 0))
+            if (!(screenFlash >= 0))
             {
                 endGame = 0;
                 screen = "submitscore";
@@ -1927,15 +1927,15 @@ public partial class globals : MonoBehaviour
         if (showMessageBox == true)
         {
             GUI.color = curCol;
-            GUI.DrawTexture(new Rect((((float)0)), (((float)0)), (((float)1024)), (((float)768))), transBlack);
+            GUI.DrawTexture(new Rect(0, 0, 1024, 768), transBlack);
             GUI.skin.font = smallFont;
-            GUI.DrawTexture(new Rect((((float)139)), (((float)197)), (((float)746)), (((float)394))), msgBox);
+            GUI.DrawTexture(new Rect(139, 197, 746, 394), msgBox);
 
             GUI.contentColor = Color.white;
             GUI.color = Color.white;
             GUI.skin.font = smallFont;
             GUI.skin.label.alignment = TextAnchor.UpperCenter;
-            GUI.Label(new Rect((((float)179)), (((float)237)), (((float)666)), (((float)314))), messageBoxMessage);
+            GUI.Label(new Rect(179, 237, 666, 314), messageBoxMessage);
 
 
             GUI.skin.font = timeFont;
@@ -1951,7 +1951,7 @@ public partial class globals : MonoBehaviour
 
                         messageBoxMessage = "\n\n" + txtNoConnectionFound + "\n";
 
-                        if (GUI.Button(new Rect((((float)362)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == true))
+                        if (GUI.Button(new Rect(362, 400, 100, 100), "X") || (btnBDown == true))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -1999,32 +1999,32 @@ public partial class globals : MonoBehaviour
                         switch (langBtnIndex)
                         {
                             case 0:
-                                GUI.DrawTexture(new Rect((((float)185)), (((float)262)), (((float)137)), (((float)105))), menuSelected100x100);
+                                GUI.DrawTexture(new Rect(185, 262, 137, 105), menuSelected100x100);
                                 break;
                             case 1:
-                                GUI.DrawTexture(new Rect((((float)345)), (((float)262)), (((float)137)), (((float)105))), menuSelected100x100);
+                                GUI.DrawTexture(new Rect(345, 262, 137, 105), menuSelected100x100);
                                 break;
                             case 2:
-                                GUI.DrawTexture(new Rect((((float)504)), (((float)262)), (((float)137)), (((float)105))), menuSelected100x100);
+                                GUI.DrawTexture(new Rect(504, 262, 137, 105), menuSelected100x100);
                                 break;
                             case 3:
-                                GUI.DrawTexture(new Rect((((float)664)), (((float)262)), (((float)137)), (((float)105))), menuSelected100x100);
+                                GUI.DrawTexture(new Rect(664, 262, 137, 105), menuSelected100x100);
                                 break;
                             case 4:
-                                GUI.DrawTexture(new Rect((((float)185)), (((float)401)), (((float)137)), (((float)105))), menuSelected100x100);
+                                GUI.DrawTexture(new Rect(185, 401, 137, 105), menuSelected100x100);
                                 break;
                             case 5:
-                                GUI.DrawTexture(new Rect((((float)345)), (((float)401)), (((float)137)), (((float)105))), menuSelected100x100);
+                                GUI.DrawTexture(new Rect(345, 401, 137, 105), menuSelected100x100);
                                 break;
                             case 6:
-                                GUI.DrawTexture(new Rect((((float)504)), (((float)401)), (((float)137)), (((float)105))), menuSelected100x100);
+                                GUI.DrawTexture(new Rect(504, 401, 137, 105), menuSelected100x100);
                                 break;
                             case 7:
-                                GUI.DrawTexture(new Rect((((float)664)), (((float)401)), (((float)137)), (((float)105))), menuSelected100x100);
+                                GUI.DrawTexture(new Rect(664, 401, 137, 105), menuSelected100x100);
                                 break;
                         }
 
-                        if ((GUI.Button(new Rect((((float)190)), (((float)267)), (((float)127)), (((float)95))), englishFlag) || (((btnADown == true) && (((int)langBtnIndex) == 0)))))
+                        if ((GUI.Button(new Rect(190, 267, 127, 95), englishFlag) || (((btnADown == true) && (langBtnIndex == 0)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2032,7 +2032,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("english");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)350)), (((float)267)), (((float)127)), (((float)95))), frenchFlag) || (((btnADown == true) && (((int)langBtnIndex) == 1)))))
+                        if ((GUI.Button(new Rect(350, 267, 127, 95), frenchFlag) || (((btnADown == true) && (langBtnIndex == 1)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2040,7 +2040,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("french");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)509)), (((float)267)), (((float)127)), (((float)95))), germanFlag) || (((btnADown == true) && (((int)langBtnIndex) == 2)))))
+                        if ((GUI.Button(new Rect(509, 267, 127, 95), germanFlag) || (((btnADown == true) && (langBtnIndex == 2)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2048,7 +2048,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("german");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)669)), (((float)267)), (((float)127)), (((float)95))), spanishFlag) || (((btnADown == true) && (((int)langBtnIndex) == 3)))))
+                        if ((GUI.Button(new Rect(669, 267, 127, 95), spanishFlag) || (((btnADown == true) && (langBtnIndex == 3)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2056,7 +2056,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("spanish");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)190)), (((float)406)), (((float)127)), (((float)95))), italianFlag) || (((btnADown == true) && (((int)langBtnIndex) == 4)))))
+                        if ((GUI.Button(new Rect(190, 406, 127, 95), italianFlag) || (((btnADown == true) && (langBtnIndex == 4)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2065,7 +2065,7 @@ public partial class globals : MonoBehaviour
                             btnADown = false;
                         }
 
-                        if ((GUI.Button(new Rect((((float)350)), (((float)406)), (((float)127)), (((float)95))), swedishFlag) || (((btnADown == true) && (((int)langBtnIndex) == 5)))))
+                        if ((GUI.Button(new Rect(350, 406, 127, 95), swedishFlag) || (((btnADown == true) && (langBtnIndex == 5)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2073,7 +2073,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("swedish");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)509)), (((float)406)), (((float)127)), (((float)95))), chineseFlag) || (((btnADown == true) && (((int)langBtnIndex) == 6)))))
+                        if ((GUI.Button(new Rect(509, 406, 127, 95), chineseFlag) || (((btnADown == true) && (langBtnIndex == 6)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2081,7 +2081,7 @@ public partial class globals : MonoBehaviour
                             loadLanguage("chinese");
                             btnADown = false;
                         }
-                        if ((GUI.Button(new Rect((((float)669)), (((float)406)), (((float)127)), (((float)95))), japaneseFlag) || (((btnADown == true) && (((int)langBtnIndex) == 7)))))
+                        if ((GUI.Button(new Rect(669, 406, 127, 95), japaneseFlag) || (((btnADown == true) && (langBtnIndex == 7)))))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2102,7 +2102,7 @@ public partial class globals : MonoBehaviour
                         messageBoxMessage = "\n" + txtAreYouSure;
 
                         GUI.skin.font = euroMediumFont;
-                        if ((GUI.Button(new Rect((((float)362)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == true)))
+                        if ((GUI.Button(new Rect(362, 400, 100, 100), "X") || (btnBDown == true)))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2112,7 +2112,7 @@ public partial class globals : MonoBehaviour
                         }
                         //exit
 
-                        if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
+                        if ((GUI.Button(new Rect(562, 400, 100, 100), "{") || (btnADown == true)))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2148,7 +2148,7 @@ public partial class globals : MonoBehaviour
                                 
                                  
                                 GUI.skin.font = euroMediumFont;
-                                if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
+                                if ((GUI.Button(new Rect(562, 400, 100, 100), "{") || (btnADown == true)))
                                 {
                                     if (messageBoxMessage == "\n" + txtResetScores + "\n\n" + txtAreYouSure)
                                     {
@@ -2167,7 +2167,7 @@ public partial class globals : MonoBehaviour
                             
                                 
                                 GUI.skin.font = euroMediumFont;
-                                if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
+                                if ((GUI.Button(new Rect(562, 400, 100, 100), "{") || (btnADown == true)))
                                 {
                                     if (messageBoxMessage == "\n" + txtResetScores + "\n\n" + txtAreYouSure)
                                     {
@@ -2183,7 +2183,7 @@ public partial class globals : MonoBehaviour
                                 GUI.skin.font = japaneseMediumFont;
                                 break;
                             default:
-                                if ((GUI.Button(new Rect((((float)562)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
+                                if ((GUI.Button(new Rect(562, 400, 100, 100), "{") || (btnADown == true)))
                                 {
                                     if (messageBoxMessage == "\n" + txtResetScores + "\n\n" + txtAreYouSure)
                                     {
@@ -2213,7 +2213,7 @@ public partial class globals : MonoBehaviour
                             case "chinese":
                             
                                 GUI.skin.font = euroMediumFont;
-                                if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
+                                if ((GUI.Button(new Rect(462, 400, 100, 100), "{") || (btnADown == true)))
                                 {
                                     clickScript.playNoise = 1;
                                     showMessageBox = false;
@@ -2228,7 +2228,7 @@ public partial class globals : MonoBehaviour
                             
                             
                                 GUI.skin.font = euroMediumFont;
-                                if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
+                                if ((GUI.Button(new Rect(462, 400, 100, 100), "{") || (btnADown == true)))
                                 {
                                     clickScript.playNoise = 1;
                                     showMessageBox = false;
@@ -2241,7 +2241,7 @@ public partial class globals : MonoBehaviour
                                 break;
                             default:
                             
-                                if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "{") || (btnADown == true)))
+                                if ((GUI.Button(new Rect(462, 400, 100, 100), "{") || (btnADown == true)))
                                 {
                                     clickScript.playNoise = 1;
                                     showMessageBox = false;
@@ -2264,7 +2264,7 @@ public partial class globals : MonoBehaviour
                     {
 
 
-                        if ((GUI.Button(new Rect((((float)362)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == true)))
+                        if ((GUI.Button(new Rect(362, 400, 100, 100), "X") || (btnBDown == true)))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
@@ -2275,7 +2275,7 @@ public partial class globals : MonoBehaviour
                     }
                     else
                     {
-                        if ((GUI.Button(new Rect((((float)462)), (((float)400)), (((float)100)), (((float)100))), "X") || (btnBDown == true)))
+                        if ((GUI.Button(new Rect(462, 400, 100, 100), "X") || (btnBDown == true)))
                         {
                             clickScript.playNoise = 1;
                             showMessageBox = false;
