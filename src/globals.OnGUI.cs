@@ -1632,7 +1632,7 @@ public partial class globals : MonoBehaviour
                     speed = 30.15f;
                 }
 
-                float magicTimeFloat = 0;
+                float scoreTime = 0;
                 if (gameDifficulty == 6)
                 {
     
@@ -1649,8 +1649,8 @@ public partial class globals : MonoBehaviour
                     {
                         GUI.Label(new Rect(0, 660, 102, 40), ((yourWeeklyScoreData)[0]).ToString());
                         GUI.Label(new Rect(190, 660, 202, 40), ((yourWeeklyScoreData)[1]).ToString());
-                         magicTimeFloat = (float)(UnityBuiltins.parseFloat(((yourWeeklyScoreData)[2]).ToString()));
-                        GUI.Label(new Rect(402, 660, 82, 100), magicTimeFloat.ToString("F2"));
+                         scoreTime = UnityBuiltins.parseFloat(yourWeeklyScoreData[2].ToString());
+                        GUI.Label(new Rect(402, 660, 82, 100), scoreTime.ToString("F2"));
                     }
 
   
@@ -1669,8 +1669,8 @@ public partial class globals : MonoBehaviour
 
                         GUI.Label(new Rect(0, (50 + (i * 12)), 102, 40), ((WeeklyScoreData)[i + 0]).ToString());
                         GUI.Label(new Rect(120, (50 + (i * 12)), 202, 40), ((WeeklyScoreData)[i + 1]).ToString());
-                        magicTimeFloat = (float)(UnityBuiltins.parseFloat(((WeeklyScoreData)[i + 2]).ToString()));
-                        GUI.Label(new Rect(362, (50 + (i * 12)), 82, 100), magicTimeFloat.ToString("F2"));
+                        scoreTime = UnityBuiltins.parseFloat(WeeklyScoreData[i + 2].ToString());
+                        GUI.Label(new Rect(362, (50 + (i * 12)), 82, 100), scoreTime.ToString("F2"));
        
                     }
                     GUI.EndScrollView();
@@ -1693,8 +1693,8 @@ public partial class globals : MonoBehaviour
                         {
                             GUI.Label(new Rect(0, 660, 102, 40), ((yourWeeklyScoreData)[0]).ToString());
                             GUI.Label(new Rect(190, 660, 202, 40), ((yourWeeklyScoreData)[1]).ToString());
-                            magicTimeFloat = (float)(UnityBuiltins.parseFloat(((yourWeeklyScoreData)[2]).ToString()));
-                            GUI.Label(new Rect(402, 660, 82, 100), magicTimeFloat.ToString("F2"));
+                            scoreTime = UnityBuiltins.parseFloat(yourWeeklyScoreData[2].ToString());
+                            GUI.Label(new Rect(402, 660, 82, 100), scoreTime.ToString("F2"));
                         }
 
                         weeklyScrollPosition.y -= btnLastYAxis * 4;
@@ -1709,8 +1709,8 @@ public partial class globals : MonoBehaviour
 
                             GUI.Label(new Rect(0, (50 + (i * 12)), 102, 40), ((WeeklyScoreData)[i + 0]).ToString());
                             GUI.Label(new Rect(120, (50 + (i * 12)), 202, 40), ((WeeklyScoreData)[i + 1]).ToString());
-                            magicTimeFloat = (float)(UnityBuiltins.parseFloat(((WeeklyScoreData)[i + 2]).ToString()));
-                            GUI.Label(new Rect(362, (50 + (i * 12)), 82, 100), magicTimeFloat.ToString("F2"));
+                            scoreTime = UnityBuiltins.parseFloat(WeeklyScoreData[i + 2].ToString());
+                            GUI.Label(new Rect(362, (50 + (i * 12)), 82, 100), scoreTime.ToString("F2"));
                         }
                         GUI.EndScrollView();
 
@@ -1726,8 +1726,8 @@ public partial class globals : MonoBehaviour
                     {
                         GUI.Label(new Rect(512, 660, 102, 40), ((yourAllTimeScoreData)[0]).ToString());
                         GUI.Label(new Rect(702, 660, 202, 40), ((yourAllTimeScoreData)[1]).ToString());
-                        magicTimeFloat = (float)(UnityBuiltins.parseFloat(((yourAllTimeScoreData)[2]).ToString()));
-                        GUI.Label(new Rect(914, 660, 82, 100), magicTimeFloat.ToString("F2"));
+                        scoreTime = UnityBuiltins.parseFloat(yourAllTimeScoreData[2].ToString());
+                        GUI.Label(new Rect(914, 660, 82, 100), scoreTime.ToString("F2"));
                     }
 
                     allTimeScrollPosition.y -= btnLastYAxis * 4;
@@ -1742,8 +1742,8 @@ public partial class globals : MonoBehaviour
 
                         GUI.Label(new Rect(0, (50 + (i * 12)), 102, 40), ((AllTimeScoreData)[i + 0]).ToString());
                         GUI.Label(new Rect(120, (50 + (i * 12)), 202, 40), ((AllTimeScoreData)[i + 1]).ToString());
-                        magicTimeFloat = (float)(UnityBuiltins.parseFloat(((AllTimeScoreData)[i + 2]).ToString()));
-                        GUI.Label(new Rect(362, (50 + (i * 12)), 82, 100), magicTimeFloat.ToString("F2"));
+                        scoreTime = UnityBuiltins.parseFloat(AllTimeScoreData[i + 2].ToString());
+                        GUI.Label(new Rect(362, (50 + (i * 12)), 82, 100), scoreTime.ToString("F2"));
                     }
                     GUI.EndScrollView();
                 }
