@@ -1514,37 +1514,37 @@ public partial class globals : MonoBehaviour
                     if (rowDifficulty == 0)
                     {
                         leftStringValues += localHighScoreNames[i].ToString() + "\n";
-                        float t = (float)(UnityBuiltins.parseFloat(localHighScores[i].ToString()));
+                        float t = localHighScores[i];
                         rightStringValues += t.ToString("F2") + "\n";
                     }
                     else if (rowDifficulty == 1)
                     {
                         leftStringValues += localHardHighScoreNames[i].ToString() + "\n";
-                        float t = (float)(UnityBuiltins.parseFloat(localHardHighScores[i].ToString()));
+                        float t = localHardHighScores[i];
                         rightStringValues += t.ToString("F2") + "\n";
                     }
                     else if (rowDifficulty == 2)
                     {
                         leftStringValues += localExtraHighScoreNames[i].ToString() + "\n";
-                        float t = (float)(UnityBuiltins.parseFloat(localExtraHighScores[i].ToString()));
+                        float t = localExtraHighScores[i];
                         rightStringValues += t.ToString("F2") + "\n";
                     }
                     else if (rowDifficulty == 3)
                     {
                         leftStringValues += local2mHighScoreNames[i].ToString() + "\n";
-                        float t = (float)(UnityBuiltins.parseFloat(local2mHighScores[i].ToString()));
+                        float t = local2mHighScores[i];
                         rightStringValues += t.ToString("F2") + "\n";
                     }
                     else if (rowDifficulty == 4)
                     {
                         leftStringValues += local3mHighScoreNames[i].ToString() + "\n";
-                        float t = (float)(UnityBuiltins.parseFloat(local3mHighScores[i].ToString()));
+                        float t = local3mHighScores[i];
                         rightStringValues += t.ToString("F2") + "\n";
                     }
                     else if (rowDifficulty == 5)
                     {
                         leftStringValues += local5mHighScoreNames[i].ToString() + "\n";
-                        float t = (float)(UnityBuiltins.parseFloat(local5mHighScores[i].ToString()));
+                        float t = local5mHighScores[i];
                         rightStringValues += t.ToString("F2") + "\n";
                     }
                 }
@@ -1945,7 +1945,7 @@ public partial class globals : MonoBehaviour
 
 
 
-                switch (messageBoxType.ToString())
+                switch (messageBoxType)
                 {
                     case "noconnection":
 
