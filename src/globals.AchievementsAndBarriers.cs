@@ -2,14 +2,13 @@ public partial class globals : UnityEngine.MonoBehaviour
 {
     public virtual void  updateAchievements ()
     {
-        UnityEngine.GameObject tAch = default(UnityEngine.GameObject);
         switch (lastGameDifficulty)
         {
             case 3:
                 if (!(gameTime <= 59.9f) && UnityEngine.PlayerPrefs.GetInt("AchievementConqueror") == 0)
                 {
                     UnityEngine.PlayerPrefs.SetInt("AchievementConqueror", 1);
-                    tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+                    UnityEngine.Object.Instantiate(showAchievement);
                     achievementScript.achievementText = string.Concat(new string[]
                     {
                         txtAchievementUnlocked, 
@@ -22,7 +21,7 @@ public partial class globals : UnityEngine.MonoBehaviour
                 if (!(gameTime <= 119.9f) && UnityEngine.PlayerPrefs.GetInt("AchievementSuperConqueror") == 0)
                 {
                     UnityEngine.PlayerPrefs.SetInt("AchievementSuperConqueror", 1);
-                    tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+                    UnityEngine.Object.Instantiate(showAchievement);
                     achievementScript.achievementText = string.Concat(new string[]
                     {
                         txtAchievementUnlocked, 
@@ -35,7 +34,7 @@ public partial class globals : UnityEngine.MonoBehaviour
                 if (!(gameTime <= 179.9f) && UnityEngine.PlayerPrefs.GetInt("AchievementHyperConqueror") == 0)
                 {
                     UnityEngine.PlayerPrefs.SetInt("AchievementHyperConqueror", 1);
-                    tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+                    UnityEngine.Object.Instantiate(showAchievement);
                     achievementScript.achievementText = string.Concat(new string[]
                     {
                         txtAchievementUnlocked, 
@@ -48,7 +47,7 @@ public partial class globals : UnityEngine.MonoBehaviour
                 if (!(gameTime <= 30f) && UnityEngine.PlayerPrefs.GetInt("AchievementEasy30") == 0)
                 {
                     UnityEngine.PlayerPrefs.SetInt("AchievementEasy30", 1);
-                    tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+                    UnityEngine.Object.Instantiate(showAchievement);
                     achievementScript.achievementText = string.Concat(new string[]
                     {
                         txtAchievementUnlocked, 
@@ -59,7 +58,7 @@ public partial class globals : UnityEngine.MonoBehaviour
                 if (!(gameTime <= 60f) && UnityEngine.PlayerPrefs.GetInt("AchievementEasy60") == 0)
                 {
                     UnityEngine.PlayerPrefs.SetInt("AchievementEasy60", 1);
-                    tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+                    UnityEngine.Object.Instantiate(showAchievement);
                     achievementScript.achievementText = string.Concat(new string[]
                     {
                         txtAchievementUnlocked, 
@@ -72,7 +71,7 @@ public partial class globals : UnityEngine.MonoBehaviour
                 if (!(gameTime <= 30f) && UnityEngine.PlayerPrefs.GetInt("AchievementNormal30") == 0)
                 {
                     UnityEngine.PlayerPrefs.SetInt("AchievementNormal30", 1);
-                    tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+                    UnityEngine.Object.Instantiate(showAchievement);
                     achievementScript.achievementText = string.Concat(new string[]
                     {
                         txtAchievementUnlocked, 
@@ -83,7 +82,7 @@ public partial class globals : UnityEngine.MonoBehaviour
                 if (!(gameTime <= 60f) && UnityEngine.PlayerPrefs.GetInt("AchievementNormal60") == 0)
                 {
                     UnityEngine.PlayerPrefs.SetInt("AchievementNormal60", 1);
-                    tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+                    UnityEngine.Object.Instantiate(showAchievement);
                     achievementScript.achievementText = string.Concat(new string[]
                     {
                         txtAchievementUnlocked, 
@@ -96,7 +95,7 @@ public partial class globals : UnityEngine.MonoBehaviour
                 if (!(gameTime <= 30f) && UnityEngine.PlayerPrefs.GetInt("AchievementExtra30") == 0)
                 {
                     UnityEngine.PlayerPrefs.SetInt("AchievementExtra30", 1);
-                    tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+                    UnityEngine.Object.Instantiate(showAchievement);
                     achievementScript.achievementText = string.Concat(new string[]
                     {
                         txtAchievementUnlocked, 
@@ -107,7 +106,7 @@ public partial class globals : UnityEngine.MonoBehaviour
                 if (!(gameTime <= 60f) && UnityEngine.PlayerPrefs.GetInt("AchievementExtra60") == 0)
                 {
                     UnityEngine.PlayerPrefs.SetInt("AchievementExtra60", 1);
-                    tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+                    UnityEngine.Object.Instantiate(showAchievement);
                     achievementScript.achievementText = string.Concat(new string[]
                     {
                         txtAchievementUnlocked, 
@@ -122,7 +121,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (maxMultiplier > 9 && UnityEngine.PlayerPrefs.GetInt("Achievement10Times") == 0)
         {
             UnityEngine.PlayerPrefs.SetInt("Achievement10Times", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -133,7 +132,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (!(gameScore <= 9000f) && UnityEngine.PlayerPrefs.GetInt("AchievementOver9000") == 0)
         {
             UnityEngine.PlayerPrefs.SetInt("AchievementOver9000", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -144,7 +143,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (bonusesCollected > 9 && UnityEngine.PlayerPrefs.GetInt("AchievementBonusTime") == 0)
         {
             UnityEngine.PlayerPrefs.SetInt("AchievementBonusTime", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -155,7 +154,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (bonusesCollected > 24 && UnityEngine.PlayerPrefs.GetInt("AchievementSuperBonusTime") == 0)
         {
             UnityEngine.PlayerPrefs.SetInt("AchievementSuperBonusTime", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -166,7 +165,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (totalPlays == 10)
         {
             UnityEngine.PlayerPrefs.SetInt("Achievement10Plays", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -177,7 +176,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (totalPlays == 25)
         {
             UnityEngine.PlayerPrefs.SetInt("Achievement25Plays", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -188,7 +187,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (totalPlays == 50)
         {
             UnityEngine.PlayerPrefs.SetInt("Achievement50Plays", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -199,7 +198,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (totalPlays == 100)
         {
             UnityEngine.PlayerPrefs.SetInt("Achievement100Plays", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -210,7 +209,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (totalPlays == 250)
         {
             UnityEngine.PlayerPrefs.SetInt("Achievement250Plays", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -221,7 +220,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (totalPlays == 500)
         {
             UnityEngine.PlayerPrefs.SetInt("Achievement500Plays", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -232,7 +231,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (totalPlays == 1000)
         {
             UnityEngine.PlayerPrefs.SetInt("Achievement1000Plays", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -245,7 +244,7 @@ public partial class globals : UnityEngine.MonoBehaviour
         if (totalAchievements == 18)
         {
             UnityEngine.PlayerPrefs.SetInt("AchievementAchievemeister", 1);
-            tAch = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(showAchievement)) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(showAchievement);
             achievementScript.achievementText = string.Concat(new string[]
             {
                 txtAchievementUnlocked, 
@@ -278,8 +277,7 @@ public partial class globals : UnityEngine.MonoBehaviour
     }
     public virtual void  displayBarrier ()
     {
-        int startLineIndex = 0;
-        startLineIndex = barrierIndex * 6;
+        int startLineIndex = barrierIndex * 6;
         UnityEngine.Debug.Log(startLineIndex + " ----- " + levelData.length);
         if (startLineIndex > levelData.length - 6)
         {
