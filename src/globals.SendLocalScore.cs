@@ -10,7 +10,7 @@ public partial class globals : UnityEngine.MonoBehaviour {
 	    {
 	        UnityEngine.Debug.Log(RuntimeServices.op_Addition("SEND LOCAL SCORE", gameTime));
 	        int insertIndex = -1;
-	        string entryName = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(((System.Object ) this.highScoreChars[this.playerName[0]]).ToString(), ((System.Object ) this.highScoreChars[this.playerName[1]]).ToString()), ((System.Object ) this.highScoreChars[this.playerName[2]]).ToString()), ((System.Object ) this.highScoreChars[this.playerName[3]]).ToString()), ((System.Object ) this.highScoreChars[this.playerName[4]]).ToString()), ((System.Object ) this.highScoreChars[this.playerName[5]]).ToString()), ((System.Object ) this.highScoreChars[this.playerName[6]]).ToString()), ((System.Object ) this.highScoreChars[this.playerName[7]]).ToString()), ((System.Object ) this.highScoreChars[this.playerName[8]]).ToString());
+	        string entryName = enteredName();
 	        if (globals.gameDifficulty == 0) 
 	        {
 	            for (int i = 0; i < 10; i++) 

@@ -225,7 +225,7 @@ public partial class globals : MonoBehaviour
         PlayerPrefs.Save();
     }
 
-    //the name entered, as sendLocalScore() writes it
+    //the name entered, as the score tables and the server keep it
     public virtual string enteredName()
     {
         string entry = "";
